@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using AsicSimSuite.AsicSimulator;
+using AsicSimSuite.AsicTracer;
+using PscEdit;
+using Ookii.Dialogs;
+
+namespace MC33816DevStudio
+{
+    public partial class ApplicationForm : Form
+    {
+        #region Fields
+
+        public string m_strProjectPath { get; set; }
+
+        public bool[] bNotSaved;
+        #endregion
+
+        #region Initialization
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Event Handlers
+
+        private void toolStripBtnSaveAll_Click(object sender, EventArgs e)
+        {
+            microCodeTextBox1.SaveToFile(Path.Combine(m_strCh1SourcePath, m_strCh1SourceFile), Encoding.ASCII);
+            microCodeTextBox2.SaveToFile(Path.Combine(m_strCh2SourcePath, m_strCh2SourceFile), Encoding.ASCII);
+
+            // Both channels were just written, so both unsaved flags are cleared; bNotSaved needs
+            // at least two entries.
+            for (int i = 0; i < 2; i++)
+            {
+                bNotSaved[i] = false;
+            }
+        }
+
+        private void toolStripBtnSaveAs_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.DefaultExt = "psc";
+            dlg.Filter = "Microcode file (*.psc)|*.psc|All files (*.*)|*.*";
+            dlg.InitialDirectory = m_strProjectPath;
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                int iTabIndex = tabControlMicroCode.SelectedIndex;
+
+                switch (iTabIndex)
+                {
+                    case 0:
+                        microCodeTextBox1.SaveToFile(dlg.FileName, Encoding.ASCII);
+                        break;
+                    case 1:
+                        microCodeTextBox2.SaveToFile(dlg.FileName, Encoding.ASCII);
+                        break;
+                    default:
+                        break;
+                }
+                // Only the flag of the tab that was saved is cleared; the other channel keeps its
+                // unsaved state.
+                bNotSaved[iTabIndex] = false;
+            }
+        }
+
+        private void tabReg_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabCtrlRegisters.SelectedTab == tabCtrlRegisters.TabPages["tabTracer"])
+            {
+                // Parameters are refreshed before the timer starts so the tracer shows current
+                // values right away; the timer runs only while the tracer tab is shown.
+                UpdateTracerParameters();
+                tracerUpdateTimer.Start();
+            }
+            else
+            {
+                tracerUpdateTimer.Stop();
+            }
+        }
+
+        private void SyntaxTextBox_FocusEnter(object sender, EventArgs e)
+        {
+            // Line updates pause while an editor has focus and resume when it loses focus.
+            lineUpdateTimer.Stop();
+        }
+
+        private void SyntaxTextBox_FocusLeave(object sender, EventArgs e)
+        {
+            lineUpdateTimer.Start();
+        }
+
+        #endregion
+
+        #region Utilities
+
+        public string GetProjectData(string registerDestination)
+        {
+            StringBuilder strBuilder = new StringBuilder();
+            // Lines end with "\n" only; the date and user name come from the local machine, so the
+            // header changes between runs.
+            strBuilder.Append("//\n");
+            strBuilder.Append("//   Application: " + m_strECU + "\n");
+            strBuilder.Append("//   Asic ID: MC33816\n");
+            strBuilder.Append("//   Version: " + m_strVersion + "\n");
+            strBuilder.Append("//   " + registerDestination + "\n");
+            strBuilder.Append("//   Date: " + DateTime.Now.ToLongDateString() + "\n");
+            strBuilder.Append("//   Author: " + Environment.UserName + "\n");
+            strBuilder.Append("//\n");
+            return strBuilder.ToString();
+        }
+
+        public string FormatAddessComment(int address)
+        {
+            // Pads to three hex digits, e.g. 26 gives "(0x01A) "; addresses above 0xFFF give more
+            // digits.
+            return "(0x" + address.ToString("X3") + ") ";
+        }
+
+        public static IOFormat GetFormat(string fileName)
+        {
+            // Matching ignores case, and Path.GetExtension keeps the leading dot; a name with no
+            // extension gives Unknown.
+            switch (Path.GetExtension(fileName).ToLower())
+            {
+                case ".dec":
+                    return IOFormat.Source;
+
+                case ".hex":
+                    return IOFormat.Hex;
+
+                case ".bin":
+                case ".cfg":
+                    return IOFormat.Binary;
+
+                case ".mgs":
+                case cstrOldSrcFileExt:
+                case cstrSrcFileExt:
+                    return IOFormat.Source;
+
+                default:
+                    return IOFormat.Unknown;
+            }
+        }
+
+        private static string UnComment(string line, ref bool commentInProgress)
+        {
+            int commentStart;
+            string tmpLine;
+
+            if (commentInProgress)
+            {
+                commentStart = line.IndexOf("*/");
+                if (commentStart == -1)     // Block comment goes further than end of line
+                {
+                    tmpLine = String.Empty;
+                }
+                else
+                {
+                    if (line.Length >= commentStart + 2) // In-line comment finished
+                    {
+                        tmpLine = line.Substring(commentStart + 2);
+                    }
+                    else
+                    {
+                        tmpLine = String.Empty;
+                    }
+                    commentInProgress = false;
+                }
+            }
+            else
+            {
+                commentStart = line.IndexOf("/*");
+                if (commentStart != -1)     // Block Comment Start on this line
+                {
+                    tmpLine = line.Substring(0, commentStart);
+                    commentInProgress = true;
+                }
+                else
+                {
+                    tmpLine = line;
+                }
+            }
+
+            commentStart = tmpLine.IndexOf("//");
+            if (commentStart == -1)
+            {
+                return tmpLine;
+            }
+            return tmpLine.Substring(0, commentStart);
+        }
+
+        public String[] ParseFile(IOFormat format, StreamReader reader)
+        {
+            bool commentInProgress = false;
+            List<string> arrayList = new List<string>();
+            string line;
+            string[] splitLine;
+            string strData = "";
+
+            while (reader.Peek() != -1)
+            {
+                // The block-comment state is carried between lines through commentInProgress, so
+                // lines must be read in file order and the same flag used for the whole file.
+                line = UnComment(reader.ReadLine(), ref commentInProgress);
+                splitLine = regEx.Split(line);
+
+                switch (format)
+                {
+                    case IOFormat.Binary:
+                        foreach (string s in splitLine)
+                        {
+                            // Split can yield empty strings between separators; these are skipped
+                            // so no empty entry is added.
+                            if (s != String.Empty)
+                            {
+                                try
+                                {strData = s;}
+                                catch (Exception)
+                                {throw new ParseException(line);}
+                                arrayList.Add(strData);
+                            }
+                        }
+                        break;
+
+                    case IOFormat.Hex:
+                        foreach (string t in splitLine)
+                        {
+                            // Only tokens starting with "0x" count; exactly four hex digits are
+                            // taken, so "0x1A2B" gives "1A2B". Longer tokens are cut to four
+                            // digits, and a shorter one makes Substring throw, which is reported
+                            // as a ParseException for the line.
+                            if (t.StartsWith("0x"))
+                            {
+                                try
+                                {strData = Hex2Binary(t.Substring(2, 4));}
+                                catch (Exception)
+                                {throw new ParseException(line);}
+                                arrayList.Add(strData);
+                            }
+                        }
+                        break;
+                    // Any format other than Binary or Hex reads the whole stream and returns an
+                    // empty array.
+                    default:
+                        break;
+                }
+            }
+            return arrayList.ToArray();
+        }
+
+        #endregion
+
+        #region OldEvents
+
+        private void toolTip1_Popup(object sender, PopupEventArgs e)
+        {
+            e.ToolTipSize = new Size(200, 200);
+        }
+
+        private void setProjectNamesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ProjectNameForm frm = new ProjectNameForm();
+            frm.SetEcuName(Preferences.EcuName);
+            frm.SetVersionName(Preferences.Version);
+            frm.SetPartNumberNaming(m_bUsePartNumberNaming);
+            // The two naming options are exclusive: project naming is set to the opposite of
+            // part-number naming.
+            frm.SetProjectNaming(m_bUsePartNumberNaming == false);
+
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                // Save the preferences
+                Preferences.EcuName = frm.GetEcuName();
+                Preferences.Version = frm.GetVersionName();
+                projectSettings.Save();
+
+                if (frm.UsePartNameForFilesAndArrays() == true)
+                {
+                    m_bUsePartNumberNaming = true;
+                }
+                else
+                {
+                    m_bUsePartNumberNaming = false;
+                }
+
+                // The project name is "EcuName.Version", e.g. "ECU1" and "V2" give "ECU1.V2".
+                m_strProjectName = Preferences.EcuName + "." + Preferences.Version;
+                labelTitle.Text = cstrAppTitle + " - " + m_strProjectName;
+            }
+        }
+        // methods to control the save functionality
+        private void OnMainRegChanged(object sender, EventArgs e)
+        {
+            bMainRegNotSaved = true;
+        }
+
+        private void OnCh1RegChanged(object sender, EventArgs e)
+        {
+            bCh1RegNotSaved = true;
+        }
+
+        private void OnCh2RegChanged(object sender, EventArgs e)
+        {
+            bCh2RegNotSaved = true;
+        }
+
+        private void OnIoRegChanged(object sender, EventArgs e)
+        {
+            bIoRegNotSaved = true;
+        }
+
+        private void OnDiagRegChanged(object sender, EventArgs e)
+        {
+            bDiagRegNotSaved = true;
+        }
+
+        private void generatedMCUCodeExplanationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Any failure to start the document, such as a missing file or no PDF viewer, is
+                // caught and shown as a message.
+                Process.Start(Application.StartupPath + "\\Documents\\Explanation of Sample MCU Code.pdf");
+            }
+            catch
+            {
+                MessageBox.Show("Unable to open the Generated Code Explanation document.", cstrAppTitle);
+            }
+        }
+
+        private void btnCommentCode_Click(object sender, EventArgs e)
+        {
+            switch (tabControlMicroCode.SelectedIndex)
+            {
+                case 0:
+                    // Lines are commented with the "*" prefix; a tab index other than 0 or 1 does
+                    // nothing.
+                    microCodeTextBox1.CommentSelected("*");
+                    break;
+
+                case 1:
+                    microCodeTextBox2.CommentSelected("*");
+                    break;
+            }
+        }
+
+        private void btnUncommentCode_Click(object sender, EventArgs e)
+        {
+            switch (tabControlMicroCode.SelectedIndex)
+            {
+                case 0:
+                    microCodeTextBox1.UncommentSelected("*");
+                    break;
+
+                case 1:
+                    microCodeTextBox2.UncommentSelected("*");
+                    break;
+            }
+        }
+        #endregion
+    }
+}
