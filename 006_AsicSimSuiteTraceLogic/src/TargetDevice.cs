@@ -8,6 +8,9 @@ namespace AsicSimSuite.TraceLogic
         eMGS625 = 0,
         MC33816 = 0,
         eMGS3325 = 1,
-        PT2000 = 1
+        PT2000 = 1,
+        eMGS = 0,
+        HECUBA = 0,
+        MSU = 1
     }
 }

@@ -257,22 +257,22 @@ namespace AsicSimSuite.TraceLogic
                         if (splitText[0] == "jmpr")
                         {
                             // relative jump
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = -1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = -1;
                         }
                         else
                         {
                             // incremental or conditional relative jump
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
                         }
 
                         // ParseNumber reads token 1, so a relative jump needs an operand; a value
                         // outside 0..31 is used without wrapping.
                         tmpDestination = ParseNumber(splitText[1]);
                         if (tmpDestination > 15) tmpDestination -= 32;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = n + tmpDestination;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = n + tmpDestination;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         break;
                     // fixed jumps
                     case "jarf":
@@ -288,39 +288,39 @@ namespace AsicSimSuite.TraceLogic
                         if (splitText[0] == "jmpf")
                         {
                             // fixed jump
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = -1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = -1;
                         }
                         else
                         {
                             // incremental, conditional or subroutine jump
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
                         }
                         // Only the literal operand "jr1" is mapped; any other operand, including a
                         // number, is recorded as ProgramCounterIllegal.
                         if (splitText[1] == "jr1")
                         {
                             // load from jump register
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad]
-                                = (int)TraceDestination.JumpRegister1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath]
+                                = (int)TraceDestination.JumpReg1;
                         }
                         else
                         {
                             // illegal or load from jump register not set
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad]
-                                = (int)TraceDestination.ProgramCounterIllegal;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath]
+                                = (int)TraceDestination.Illegal;
                         }
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         break;
                     case "ldjr1":
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
                         // -1 fills a slot that gets no line for this instruction, here the
                         // program-counter load.
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
 
                         // record loaded jump register
                         tmpInstructionData.LoadJumpRegister1 = true;
@@ -328,11 +328,11 @@ namespace AsicSimSuite.TraceLogic
                         tmpInstructionData.RegisterDestination = ParseNumber(splitText[1]);
                         break;
                     case "ldjr2":
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
 
                         // record loaded jump register
                         tmpInstructionData.LoadJumpRegister2 = true;
@@ -340,11 +340,11 @@ namespace AsicSimSuite.TraceLogic
                         tmpInstructionData.RegisterDestination = ParseNumber(splitText[1]);
                         break;
                     case "iconf":
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
 
                         // record loaded subroutine interrupt configuration
                         tmpInstructionData.LoadIConf = true;
@@ -354,14 +354,14 @@ namespace AsicSimSuite.TraceLogic
                         break;
                     case "jtsr":
                         // relative subroutine jump (with interrupt service routine)
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
 
                         tmpDestination = ParseNumber(splitText[1]);
                         if (tmpDestination > 15) tmpDestination -= 32;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = n + tmpDestination;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = n + tmpDestination;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         tmpInstructionData.LoadAuxRegister = true;
                         // The calling line n is recorded as the value loaded into the auxiliary
                         // register.
@@ -369,22 +369,22 @@ namespace AsicSimSuite.TraceLogic
                         break;
                     case "jtsf":
                         // fixed, incremental, conditional subroutine jump
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
                         if (splitText[1] == "jr1")
                         {
                             // load from jump register
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad]
-                                = (int)TraceDestination.JumpRegister1;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath]
+                                = (int)TraceDestination.JumpReg1;
                         }
                         else
                         {
                             // illegal or load from jump register not set
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad]
-                                = (int)TraceDestination.ProgramCounterIllegal;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath]
+                                = (int)TraceDestination.Illegal;
                         }
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         tmpInstructionData.LoadAuxRegister = true;
                         // As with jtsr, the calling line n is the value recorded for the auxiliary
                         // register.
@@ -393,42 +393,42 @@ namespace AsicSimSuite.TraceLogic
                     case "rfs":
                         // Return from subroutine takes its target from the auxiliary register
                         // recorded by jtsr or jtsf.
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = (int)TraceDestination.AuxRegister;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = (int)TraceDestination.AuxiliaryReg;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         break;
                     // control instructions
                     case "wait":
                         // The load target is the wait line itself.
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = n;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = n;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         // Contains looks for the digit anywhere in the operand, so one operand can
                         // set several wait entries.
-                        if (splitText[1].Contains("1")) tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = (int)TraceDestination.WaitEntry1Set;
-                        if (splitText[1].Contains("2")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry2] = (int)TraceDestination.WaitEntry2Set;
-                        if (splitText[1].Contains("3")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry3] = (int)TraceDestination.WaitEntry3Set;
-                        if (splitText[1].Contains("4")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry4] = (int)TraceDestination.WaitEntry4Set;
-                        if (splitText[1].Contains("5")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry5] = (int)TraceDestination.WaitEntry5Set;
+                        if (splitText[1].Contains("1")) tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = (int)TraceDestination.WaitExit1;
+                        if (splitText[1].Contains("2")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry2] = (int)TraceDestination.WaitExit2;
+                        if (splitText[1].Contains("3")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry3] = (int)TraceDestination.WaitExit3;
+                        if (splitText[1].Contains("4")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry4] = (int)TraceDestination.WaitExit4;
+                        if (splitText[1].Contains("5")) tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry5] = (int)TraceDestination.WaitExit5;
                         if (splitText[1].Contains("6"))
                         {
                             // An unsupported entry 6 throws out of the constructor, so no
                             // TraceMetaData is built for any of the program.
                             if (Tracer.Target.WaitTableWidth > 5)
-                                tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry6] = (int)TraceDestination.WaitEntry6Set;
+                                tmpInstructionData.Destination[(int)TracerCodeObjectData.WaitEntry6] = (int)TraceDestination.WaitExit6;
                             else
                                 throw new Exception("Error: Wait entry 6 is not supported by device " + Tracer.Target.ToString());
                         }
                         break;
                     case "cwer":
                         // relative set wait entry
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         tmpInstructionData.CreateWaitEntry = true;
                         // Needs a fourth token; its first three characters are dropped and the
                         // rest must parse as a decimal integer, otherwise Int32.Parse throws.
@@ -440,11 +440,11 @@ namespace AsicSimSuite.TraceLogic
                         break;
                     case "cwef":
                         // fixed set wait entry
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         tmpInstructionData.CreateWaitEntry = true;
                         // Same rule as cwer: a fourth token with a three-character prefix before a
                         // decimal integer.
@@ -455,23 +455,23 @@ namespace AsicSimSuite.TraceLogic
                         {
                             // load from jump register
                             tmpInstructionData.RegisterDestination
-                                = (int)TraceDestination.JumpRegister1;
+                                = (int)TraceDestination.JumpReg1;
                         }
                         else
                         {
                             // illegal or load from jump register not set
                             tmpInstructionData.RegisterDestination
-                                 = (int)TraceDestination.ProgramCounterIllegal;
+                                 = (int)TraceDestination.Illegal;
                         }
                         break;
                     // interrupt instructions
                     case "reqi":
                         // requests interrupt
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = (int)TraceDestination.SoftwareISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
 
                         // record interrupt request
                         tmpInstructionData.RequestInterrupt = true;
@@ -482,8 +482,8 @@ namespace AsicSimSuite.TraceLogic
                         if (splitText[1] == "restart")
                         {
                             //load program counter from  program counter auxiliary register
-                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad]
-                                = (int)TraceDestination.ProgramCounterAuxRegister;
+                            tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath]
+                                = (int)TraceDestination.EntryPoint;
                         }
                         else
                         {
@@ -491,7 +491,7 @@ namespace AsicSimSuite.TraceLogic
                             // every slot with InterruptSubroutineLoadRegisterIllegal, replacing
                             // the values the constructor set.
                             for (int i = 0; i < tmpInstructionData.Destination.Length; i++)
-                                tmpInstructionData.Destination[i] = (int)TraceDestination.InterruptSubroutineLoadRegisterIllegal;
+                                tmpInstructionData.Destination[i] = (int)TraceDestination.IretContinue;
                         }
                         // routine to clear interrupt register
                         if (splitText[1] == "rst") tmpInstructionData.ClearInterruptBuffer = true;
@@ -501,11 +501,11 @@ namespace AsicSimSuite.TraceLogic
                         break;
                     case "load":
                     case "cp":
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
 
                         // Token 2 is the source and token 1 the target. Sources not listed leave
                         // all load flags false and RegisterDestination at 0.
@@ -514,7 +514,7 @@ namespace AsicSimSuite.TraceLogic
                             // load from auxiliary register
                             case "ar":
                                 tmpInstructionData.LoadAuxRegister = true;
-                                tmpInstructionData.RegisterDestination = (int)TraceDestination.AuxRegisterIllegal;
+                                tmpInstructionData.RegisterDestination = (int)TraceDestination.Illegal;
                                 break;
                             // load from jump register 1
                             case "jr1":
@@ -534,30 +534,30 @@ namespace AsicSimSuite.TraceLogic
                                 {
                                     // to jump register 1
                                     case "jr1":
-                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.JumpRegister1;
+                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.JumpReg1;
                                         break;
                                     // to jump register 2
                                     case "jr2":
-                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.JumpRegister2;
+                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.JumpReg2;
                                         break;
                                     // to auxiliary register
                                     case "ar":
-                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.AuxRegister;
+                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.AuxiliaryReg;
                                         break;
                                     // illegal
                                     default:
-                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.IrqRegisterIllegal;
+                                        tmpInstructionData.RegisterDestination = (int)TraceDestination.Illegal;
                                         break;
                                 }
                                 break;
                         }
                         break;
                     default:
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounter] = n + 1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ProgramCounterLoad] = -1;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister1] = (int)TraceDestination.JumpRegister1Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2Value] = (int)TraceDestination.JumpRegister2Illegal;
-                        tmpInstructionData.Destination[(int)TracerCodeObjectData.JumpRegister2EntryCount] = (int)TraceDestination.JumpRegister2EntryCountIllegal;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DefaultPath] = n + 1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.ForkedPath] = -1;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.AutoDiagnosis] = (int)TraceDestination.AutoDiagnosisISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.DriverDisabled] = (int)TraceDestination.DriverDisabledISR;
+                        tmpInstructionData.Destination[(int)TracerCodeObjectData.StartEdge] = (int)TraceDestination.SoftwareISR;
                         break;
                 }
                 // label

@@ -1,4 +1,4 @@
-namespace PscEdit {
+namespace AsicSimSuite.AsicAsm {
     /// <summary>
     /// None is 0, so a default AddressClass field means no address class.
     /// </summary>
@@ -61,6 +61,8 @@ namespace PscEdit {
     public enum SyntaxHelpType {
         Full = 0,
         Short,
-        Argument
+        Argument,
+        All = Full,
+        Arguments = Argument
     }
 }
