@@ -614,7 +614,7 @@ namespace AsicSimSuite.AsicAsm {
                             // The word count must match the number of visible arguments exactly;
                             // the first command with a matching name wins.
                             if (command.visibleArgumentNumber != aLine.Length - 1)
-                                throw new IncorrectArgumentNumberException(command, (byte)(aLine.Length - 1), this.currentCompilationLine, codeToSourceLocation[this.currentCompilationLine], null);
+                                throw new IncorrectArgumentNumberException(command, (byte)(aLine.Length - 1), this.currentCompilationLine, codeToSourceLocation[this.currentCompilationLine], "Wrong number of arguments");
                             else {
                                 this.BinaryOutput.Add(this.CompileLine(command, line));
                                 commandFound = true;

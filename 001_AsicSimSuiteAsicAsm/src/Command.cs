@@ -157,10 +157,9 @@ namespace AsicSimSuite.AsicAsm
                             this.codeSyntax = string.Empty;
                             do {
                                 reader.Read();
-                                if (reader.NodeType!=XmlNodeType.Text)
+                                if (reader.NodeType == XmlNodeType.Text)
                                     this.codeSyntax = reader.Value;
                             } while (reader.NodeType != XmlNodeType.EndElement);
-                            this.codeSyntax = reader.Value;
                             break;
                     }
 
@@ -276,9 +275,9 @@ namespace AsicSimSuite.AsicAsm
                 if (arg.argumentType == ArgumentType.nextline)
                 {
                     string str = binaryCompiledLine.Substring(arg.offset, 8);
-                    // A nextline field must hold the index of the following line, so its position
-                    // in the code decides the match.
-                    if (DeAssembler.Bin2Dec(str, 255, 8) != (currentCompilationLine + 1).ToString())
+                    // A nextline field must hold the index of the following line, wrapped to 8
+                    // bits as the assembler writes it, so its position in the code decides the match.
+                    if (DeAssembler.Bin2Dec(str, 255, 8) != ((currentCompilationLine + 1) % 256).ToString())
                         return false;
                 }
             }

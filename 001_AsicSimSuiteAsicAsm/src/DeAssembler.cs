@@ -225,7 +225,8 @@ namespace AsicSimSuite.AsicAsm {
                     return Bin2Hex(compiledLineWithOffset, 255, 8);
 
                 case ArgumentType.dorh2_1:
-                    return Bin2Hex(compiledLineWithOffset, 254, 8).Remove(0, 1);
+                    // Reads the 7-bit field the assembler writes.
+                    return Bin2Hex(compiledLineWithOffset, 254, 7);
 
                 case ArgumentType.dorh3:
                     // Shown in decimal although the assembler also reads an 'h' suffix here.

@@ -498,7 +498,7 @@ namespace AsicSimSuite.AsicCompiler
 							logFile.Close();
 							return CommandLineError;
 							}
-						else if (Single.TryParse(argEnumerator.Current, out spiFrequency) == false)
+						else if (Single.TryParse(argEnumerator.Current, NumberStyles.Float, CultureInfo.InvariantCulture, out spiFrequency) == false)
 							{
 							LogWriteLine("/spi option is specified, but the limit in not expressed as a number");
 							LogWriteLine("Aborting");
@@ -721,11 +721,11 @@ namespace AsicSimSuite.AsicCompiler
 
 			try
 				{
-				// Version and date are read from attributes of the document's first node. Missing
+				// Version and date are read from attributes of the root element. Missing
 				// attributes only produce a log line.
 				LogWriteLine(String.Format("Syntax file version {0} of {1}",
-					deviceDescriptionFile.FirstChild.Attributes["syntaxVer"].Value,
-					deviceDescriptionFile.FirstChild.Attributes["releaseDate"].Value));
+					deviceDescriptionFile.DocumentElement.Attributes["syntaxVer"].Value,
+					deviceDescriptionFile.DocumentElement.Attributes["releaseDate"].Value));
 				}
 			catch
 				{
@@ -733,7 +733,7 @@ namespace AsicSimSuite.AsicCompiler
 				}
 
 			// maxCodeLines stays -1 and crcPoly stays 0 when the syntax file has no such nodes.
-			foreach (XmlNode levelOneChild in deviceDescriptionFile.FirstChild.ChildNodes)
+			foreach (XmlNode levelOneChild in deviceDescriptionFile.DocumentElement.ChildNodes)
 				{
 				if (levelOneChild.LocalName == "AsicData")
 					{
@@ -779,7 +779,7 @@ namespace AsicSimSuite.AsicCompiler
 													{
 													spiFreqToDramLimit.Add(
 														new Duple<Single, UInt32>(
-															Single.Parse(levelFourChild.Attributes["innumber"].Value),
+															Single.Parse(levelFourChild.Attributes["innumber"].Value, CultureInfo.InvariantCulture),
 															UInt32.Parse(levelFourChild.Attributes["outnumber"].Value))
 														);
 													}
@@ -799,9 +799,8 @@ namespace AsicSimSuite.AsicCompiler
 							}
 						// This is reached only after a Convtable node, because the break there
 						// leaves the switch while every other case continues. The SPI limit is
-						// therefore recomputed once per Convtable, from the table as it stands
-						// then.
-						if (setSpiDramLimit == true)
+						// computed once the spi2line table has been read.
+						if (setSpiDramLimit == true && spiFreqToDramLimit != null)
 							{
 							dataRamSequenceLimit = TranslateSpiFreqToDramLimit(spiFreqToDramLimit, spiFrequency);
 							if (dataRamSequenceLimit == 0)
@@ -1421,7 +1420,7 @@ namespace AsicSimSuite.AsicCompiler
 			syntaxDocument.Load(syntaxFileName);
 			String deviceName = "eMGS625";
 
-			foreach (XmlNode deviceNode in syntaxDocument.FirstChild.ChildNodes)
+			foreach (XmlNode deviceNode in syntaxDocument.DocumentElement.ChildNodes)
 				{
 				if (deviceNode.LocalName == "AsicData")
 					{
