@@ -142,9 +142,9 @@ namespace AsicSimSuite.AsicTracer {
                 }
                 IEnumerator<string> argsEnumerator = argsList.GetEnumerator();
                 while (argsEnumerator.MoveNext()) {
-                    // Option names and values are lower-cased, so file paths given on the command
-                    // line also reach the tracer in lower case.
-                    option = options.AddOption(argsEnumerator.Current.ToLower(), TracerOptionSource.CommandLine);
+                    // Option names and values are read in any case; file paths keep theirs, since
+                    // a case-sensitive file system tells them apart.
+                    option = options.AddOption(argsEnumerator.Current, TracerOptionSource.CommandLine);
                     // A value-taking option consumes the next argument. If it is the last
                     // argument, the run stops with CommandLineError.
                     if (option.ValueRequired) {
@@ -154,7 +154,7 @@ namespace AsicSimSuite.AsicTracer {
                             DumpLog();
                             Environment.Exit(CommandLineError);
                         } else {
-                            option.SetVal(argsEnumerator.Current.ToLower());
+                            option.SetVal(argsEnumerator.Current);
                         }
                     }
                 }
@@ -252,22 +252,22 @@ namespace AsicSimSuite.AsicTracer {
                     asicCompilerArgsList.Add("/s");
                     asicCompilerArgsList.Add((string)options[TracerOptionType.s].Val);
                     if (options[TracerOptionType.def] != null) {
-                        asicCompilerArgsList.Add("/def");
+                        asicCompilerArgsList.Add("/d");
                         asicCompilerArgsList.Add((string)options[TracerOptionType.def].Val);
                     }
                     // The compiler receives its own argument list: the output name first, then /s
-                    // and, optionally, /def.
+                    // and, optionally, /d with the /def symbol.
                     int ret = AsicCompiler.AsicCompiler.Main(asicCompilerArgsList.ToArray());
                     switch (ret) {
                         case 0: // Compilation succeeded.
                             // For example, a /metadata value of dir\prog.bin becomes
                             // dir\prog.trace.dat.
-                            metadataFileName = Path.GetDirectoryName((string)options[TracerOptionType.metadata].Val) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension((string)options[TracerOptionType.metadata].Val) + ".trace.dat";
+                            metadataFileName = Path.Combine(Path.GetDirectoryName((string)options[TracerOptionType.metadata].Val), Path.GetFileNameWithoutExtension((string)options[TracerOptionType.metadata].Val) + ".trace.dat");
                             break;
                         // On return codes 1 and 2, metadataFileName stays unset. Opening it below
                         // then fails, and the run ends through the "Unrecognized format" path.
                         case 1: // Compilation failed.
-                            Log("Please check the command line supplied for code compilation \n" + asicCompilerArgsList);
+                            Log("Please check the command line supplied for code compilation \n" + string.Join(" ", asicCompilerArgsList));
                             break;
                         case 2: // Metadata not found.
                             Log("Code Could not be compiled");
@@ -456,7 +456,7 @@ namespace AsicSimSuite.AsicTracer {
                 // CloseAcquisition then converts it into the final stream file that Decode reads.
                 try {
                     // Name of streamfile with prefix.
-                    streamFileName = outputFolderWithPrefix + DefaultStreamFileName;
+                    streamFileName = outputFolderWithPrefix + (string)options[TracerOptionType.sf].Val;
                                         
                     // Acquire data from the board.
                     diskBuffer = new BinaryWriter(new FileStream(streamFileName + ".tmp", FileMode.Create));
@@ -554,23 +554,23 @@ namespace AsicSimSuite.AsicTracer {
             // This log text comes from the hardware type recorded in the stream, not from the
             // board probed in this run.
             switch (debugStream.HwType) {
-                case HwTracer.Avnet_1_0:
+                case HwTracer.Icemu:
                     Log("Decoding stream recorded from Icemu 1.0 tracer board");
                     Log("Tracer board FW version 2.0");
                     break;
 
-                case HwTracer.HW_1_0_FW_1_0:
+                case HwTracer.Avnet:
                     Log("Decoding stream recorded from Avnet 1.0 tracer board");
                     Log("Tracer board FW version 1.0");
                     break;
 
-                case HwTracer.Saturn_1_0:
+                case HwTracer.Saturn:
                     Log("Decoding stream recorded from Saturn 1.0 tracer board");
                     switch (debugStream.Compression) {
-                        case TracerCompression.Compression_Off:
+                        case TracerCompression.Multiplicity:
                             Log("Tracer board FW version 1.0");
                             break;
-                        case TracerCompression.Compression_On:
+                        case TracerCompression.Sequence:
                             Log("Tracer board FW version 2.0");
                             break;
                     }

@@ -382,16 +382,19 @@ namespace AsicSimSuite.TraceLogic {
 
 		/// <summary>
 		/// Each line of the expanded file is reported Multiplicity times before the next line is
-		/// read. Current is meaningful only after a true return.
+		/// read; a line with count 0 (e.g. a sync token with a count of 1) is skipped. Current is
+		/// meaningful only after a true return.
 		/// </summary>
 		public bool MoveNext() {
 			if (currentMultiplicity == 1) {
-				if (!codeStream.EndOfStream) {
+				while (!codeStream.EndOfStream) {
 					rawStreamCurrentElement = TraceRawElement.Parse(codeStream.ReadLine());
 					currentMultiplicity = rawStreamCurrentElement.Multiplicity;
-					return true;
-				} else
-					return false;
+					if (currentMultiplicity != 0)
+						return true;
+					currentMultiplicity = 1;
+				}
+				return false;
 			} else {
 				currentMultiplicity--;
 				return true;
