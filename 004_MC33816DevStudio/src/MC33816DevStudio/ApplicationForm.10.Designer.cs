@@ -13,6 +13,18 @@ namespace MC33816DevStudio
     {
         private void InitializeIoRegisterControls()
         {
+            string newLine = Environment.NewLine;
+            // Captions of single-bit fields, one word per line like the captions beside them:
+            // the slew-rate bits come in fall/rise pairs per output, the op-amp bits name the
+            // gain each selects, and the boost filter-type bit names what 1 selects (decrease, as
+            // on the Tools tab; 0 is reset).
+            string cstrRiseSlewRate = "rise";
+            string cstrFallSlewRate = "fall";
+            string cstrGain0 = "x0";
+            string cstrGain1 = "x1";
+            string cstrNegGain1 = "x-1";
+            string cstrBitOneValue = "1=decr";
+
             //define the bit labels for all 'in' and 'out' peripheral registers
 
             io_fbk_sens_seq0_ch1.Bit00Label = "0" + newLine + "Hs1" + newLine + "Vds" + newLine + "sens";

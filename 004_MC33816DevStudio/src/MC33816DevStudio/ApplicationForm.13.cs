@@ -12,6 +12,8 @@ namespace MC33816DevStudio
 		/// </summary>
 		private void InitializeChannel1RegisterControls()
 		{
+			string newLine = System.Environment.NewLine;
+
 			// Some labels end with a trailing newLine. This keeps every label at the same number
 			// of lines as labels with three text words, so bit numbers stay aligned across the
 			// row.

@@ -16,6 +16,8 @@ namespace MC33816DevStudio
         /// </summary>
         void InitializeChannel2RegisterControls()
         {
+            string newLine = System.Environment.NewLine;
+
             // Captions that end in newLine leave an empty last line. This keeps the text aligned
             // with the four line captions.
             ch2FlashEnable.Bit00Label = "0" + newLine +

@@ -7,8 +7,6 @@ namespace MC33816DevStudio
 
     using FastColoredTextBoxNS;
 
-    using PscCustomControls;
-
     using MC33816DevStudio.Properties;
 
     using Ookii.Dialogs; // Folder Selection Dialog
@@ -28,16 +26,16 @@ namespace MC33816DevStudio
             // in decimal and must match the property name, for example Bit09Label starts with "9".
             // Later lines hold the field caption, one word per line.
             string newLine = Environment.NewLine;
-            // These resource strings are read once here and reused in every label below. A dash
+            // These caption strings are read once here and reused in every label below. A dash
             // label marks a bit inside a multi-bit field that is neither its first nor its last
             // bit and does not carry the field name.
-            string cstrDashes = Resources.strDashes;
+            string cstrDashes = ApplicationForm.cstrDashes;
             // The right-arrow label marks the lowest bit of a multi-bit field.
-            string cstrRightArrow = Resources.strGraphicsRightArrow;
+            string cstrRightArrow = ApplicationForm.cstrRightArrow;
             // The left-arrow label marks the highest bit of a multi-bit field. A field therefore
             // runs from a right-arrow bit up to the next left-arrow bit. Its name sits on one of
             // the bits in between.
-            string cstrLeftArrow = Resources.strGraphicsLeftArrow;
+            string cstrLeftArrow = ApplicationForm.cstrLeftArrow;
 
             // Low-side output 1, diag config 1. This register has three fields: bits 0 to 6 (seven
             // bits), bits 7 to 12 (six bits) and bit 13 (one bit). Bits 14 and 15 are unused.

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QualaVio;
 using System.IO;
+using static MC33816DevStudio.RegFile;
 using Ookii.Dialogs;
 
 namespace MC33816DevStudio
@@ -125,7 +126,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
         if (m_bPromptForFileName)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.InitialDirectory = m_strProjectPath + "\\registers";
+            dlg.InitialDirectory = Path.Combine(m_strProjectPath, "registers");
             dlg.Filter = "Binary files|*.bin|Hex files|*.hex";
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -144,8 +145,8 @@ public partial class ApplicationForm : System.Windows.Forms.Form
             {
                 int i = 0;
                 // parsedData holds one string per register entry, in file order. How header and
-                // comment lines are stripped depends on ParseFile and m_ProjectFileFormat.
-                string[] parsedData = ParseFile(m_ProjectFileFormat, sr);
+                // comment lines are stripped depends on ParseFile and the file's extension.
+                string[] parsedData = ParseFile(GetFormat(strDefaultFileName), sr);
 
                 int iRegCount = parsedData.Length;
 
@@ -295,7 +296,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
         if (m_bPromptForFileName)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.InitialDirectory = m_strProjectPath + "\\registers";
+            dlg.InitialDirectory = Path.Combine(m_strProjectPath, "registers");
             dlg.Filter = "Binary files|*.bin|Hex files|*.hex";
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -323,7 +324,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
 				// Unlike the main file, no entry count is checked. Entries beyond the 19 read are
 				// ignored, and fewer than 19 throw partway through, leaving some registers
 				// updated.
-				string[] parsedData = ParseFile(m_ProjectFileFormat, sr);
+				string[] parsedData = ParseFile(GetFormat(strDefaultFileName), sr);
 			
                 ch1FlashEnable.SetRegisterValue(parsedData[i++]);
                 ch1CtrlRegSeq0.SetRegisterValue(parsedData[i++]);
@@ -439,7 +440,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
         if (m_bPromptForFileName)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.InitialDirectory = m_strProjectPath + "\\registers";
+            dlg.InitialDirectory = Path.Combine(m_strProjectPath, "registers");
             dlg.Filter = "Binary files|*.bin|Hex files|*.hex";
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -462,7 +463,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
             using(StreamReader sr = File.OpenText(strDefaultFileName))
 			{
 				int i = 0;
-				string[] parsedData = ParseFile(m_ProjectFileFormat, sr);
+				string[] parsedData = ParseFile(GetFormat(strDefaultFileName), sr);
 				
 				ch2FlashEnable.SetRegisterValue(parsedData[i++]);
 				ch2CtrlRegSeq0.SetRegisterValue(parsedData[i++]);
@@ -604,7 +605,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
         if (m_bPromptForFileName)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.InitialDirectory = m_strProjectPath + "\\registers";
+            dlg.InitialDirectory = Path.Combine(m_strProjectPath, "registers");
             dlg.Filter = "Binary files|*.bin|Hex files|*.hex";
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -627,7 +628,7 @@ public partial class ApplicationForm : System.Windows.Forms.Form
             using(StreamReader sr = File.OpenText(strDefaultFileName))
             {
                 int i = 0;
-				string[] parsedData = ParseFile(m_ProjectFileFormat, sr);
+				string[] parsedData = ParseFile(GetFormat(strDefaultFileName), sr);
 
                 io_fbk_sens_seq0_ch1.SetRegisterValue(parsedData[i++]);
                 io_fbk_sens_seq1_ch1.SetRegisterValue(parsedData[i++]);

@@ -1,18 +1,16 @@
 using System;
 using System.IO;
+using static MC33816DevStudio.RegFile;
 using System.Xml.Serialization;
 using System.Globalization;
 using System.Windows.Forms;
-using ConsoleApplication1;
 using Microsoft.Win32;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Ookii.Dialogs;
 using System.Net.NetworkInformation;
-using ClaseMama;
 using System.Diagnostics.Eventing.Reader;
 using AsicSimSuite;
-using Hexer;
 
 namespace MC33816DevStudio
 {
@@ -23,14 +21,14 @@ namespace MC33816DevStudio
 		/// reads them back by position in the same order, so any insertion, removal or reordering
 		/// must be made in both methods.
 		/// </summary>
-		private void SaveDiagRegister(AsicTracer.IOFormat format)
+		private void SaveDiagRegister(AsicSimSuite.AsicTracer.IOFormat format)
 		{
 			String strData = "";
 			String path = "";
 
 			// Only hex files start with the project header. Binary files begin directly with the
 			// first register line.
-			if (format == AsicTracer.IOFormat.Hex) strData = GetProjectData("Diagnosis Configuration Registers (DCR)");
+			if (format == AsicSimSuite.AsicTracer.IOFormat.Hex) strData = GetProjectData("Diagnosis Configuration Registers (DCR)");
 
 			// The address only feeds the comment on each line and is incremented after each use.
 			// The first register is tagged 0x140 and diag_diagnosis_option, the 44th, is tagged
@@ -83,7 +81,7 @@ namespace MC33816DevStudio
 			strData += FormatLine(diag_diagnosis_option.GetRegisterValue(),		format, FormatAddessComment(address++), false);
 
 			path = m_strProjectPath;
-			if (format == AsicTracer.IOFormat.Binary)
+			if (format == AsicSimSuite.AsicTracer.IOFormat.Binary)
 				path += cstrDiagRegPath;
 			else path += cstrDiagRegPathHex;
 
@@ -98,7 +96,7 @@ namespace MC33816DevStudio
 				}
 				// The confirmation appears only for hex saves with the preference set; binary
 				// saves are silent.
-				if (m_bShowRegSaveMsg && (format == AsicTracer.IOFormat.Hex))
+				if (m_bShowRegSaveMsg && (format == AsicSimSuite.AsicTracer.IOFormat.Hex))
 					MessageBox.Show("Diagnostics Register File Saved Successfully.", cstrAppTitle);
 				// The unsaved flag is cleared only after a successful write. On an exception it
 				// keeps its previous value.
@@ -121,7 +119,7 @@ namespace MC33816DevStudio
 			if (m_bPromptForFileName)
 			{
 				OpenFileDialog openRegDlg = new OpenFileDialog();
-				openRegDlg.InitialDirectory = m_strProjectPath + "\\registers";
+				openRegDlg.InitialDirectory = Path.Combine(m_strProjectPath, "registers");
 				openRegDlg.Filter = "Binary files|*.bin|Hex files|*.hex";
 				// Cancelling returns before any register is touched.
 				if (openRegDlg.ShowDialog() == DialogResult.OK)
@@ -141,7 +139,7 @@ namespace MC33816DevStudio
 
 					// The parse format comes from the project setting, not from the extension of
 					// the chosen file.
-					string[] strRegArray = ParseFile(m_ProjectFileFormat, streamReader);
+					string[] strRegArray = ParseFile(GetFormat(strFileName), streamReader);
 
 					// Entries are consumed by position, mirroring SaveDiagRegister. A file with
 					// fewer than 44 entries throws at the first missing index. Registers assigned
@@ -306,7 +304,7 @@ namespace MC33816DevStudio
 				// Math.Round without a mode rounds midpoints to even, so 76.5 becomes 76 and 77.5
 				// becomes 78.
 				textBox_curr_dac.Text = Convert.ToString(Math.Round(dac_value, 0), CultureInfo.InvariantCulture);
-				textBox_curr_dac_hex.Text = Hexer.Transformation.DecToHex(textBox_curr_dac.Text);
+				textBox_curr_dac_hex.Text = Transformation.DecToHex(textBox_curr_dac.Text);
 
 				// Convert.ToInt16 accepts codes up to 32767; a larger rounded code throws here
 				// instead of reaching the limit message.
@@ -391,7 +389,7 @@ namespace MC33816DevStudio
 				double dac_value = ((I_ocboost_threshold * Current_Gain_OC * R_vboost_oc_shunt)+ Vgs)/ ILIM;
 
 				text_DAC_oc.Text = Convert.ToString(Math.Round(dac_value, 0), CultureInfo.InvariantCulture);
-				text_DAC_oc_hex.Text = Hexer.Transformation.DecToHex(text_DAC_oc.Text);
+				text_DAC_oc_hex.Text = Transformation.DecToHex(text_DAC_oc.Text);
 				if (text_DAC_oc.Text != string.Empty && Convert.ToInt16(text_DAC_oc.Text, CultureInfo.InvariantCulture) > 15)
 				{	StatusLabel.BackColor = colorError;
 					StatusLabel.Text = ("Max value for DAC is 15. Reduce current or gain value.");
@@ -410,19 +408,19 @@ namespace MC33816DevStudio
 					StatusLabel.Text = "Enter Rshunt value!";
 					return false;
 				}
-				else if (text_DAC_oc.Text == string.Empty)
+				else if (text_threshold_oc.Text == string.Empty)
 				{	StatusLabel.BackColor = colorError;
-					StatusLabel.Text = "Enter DAC value!";
+					StatusLabel.Text = "Enter current threshold value!";
 					return false;
 				}
-				else if (!IsNumeric(text_DAC_oc.Text))
+				else if (!IsNumeric(text_threshold_oc.Text))
 				{	StatusLabel.BackColor = colorError;
-					StatusLabel.Text = "Enter a numeric DAC value!";
+					StatusLabel.Text = "Enter a numeric current value!";
 					return false;
 				}
-				else if (Convert.ToDouble(text_DAC_oc.Text, CultureInfo.InvariantCulture) > 15)
+				else if (!IsNumeric(text_shunt_booster_oc.Text))
 				{	StatusLabel.BackColor = colorError;
-					StatusLabel.Text = "Max DAC value is 15(0x0F)!";
+					StatusLabel.Text = "Enter a numeric Rshunt value!";
 					return false;
 				}
 				else if (combo_current_oc_gain.SelectedIndex == -1)

@@ -425,7 +425,7 @@ namespace MC33816DevStudio
             // written to the batch file to switch drives before the cd.
             char[] path_arr = path.ToCharArray();
             // set Tracer results dir to project destination directory
-            m_strTracerResultsDir = m_strProjectPath + cstrTracerDir;
+            m_strTracerResultsDir = m_strProjectPath + cstrTracerDir.Replace('\\', Path.DirectorySeparatorChar);
             //Add Source file path
             argumentList.Add(" \"" + m_strTracerSourceFilePath + "\" ");
             //Add Sourcecode driver
@@ -565,13 +565,17 @@ namespace MC33816DevStudio
         {
             ctrl.SetCheck(true);
             // Only a value with x at index 1, such as "0x1F", switches to hex and drops the first
-            // two characters. Any other value leaves the entry checked but with its text
-            // unchanged.
+            // two characters. Any other value is decimal, as SaveConfigBtn_Click writes it.
             if (value.IndexOf("x") == 1)
             {
                 ctrl.Format = IOFormat.Hex;
                 ////Remove 0x notation
                 ctrl.Value = value.Substring(2);
+            }
+            else
+            {
+                ctrl.Format = IOFormat.Source;
+                ctrl.Value = value;
             }
 
         }
@@ -816,7 +820,7 @@ namespace MC33816DevStudio
             }
 
             // get trace results folder path
-            string strTraceResultsPath = m_strProjectPath + ApplicationForm.cstrTracerDir;
+            string strTraceResultsPath = m_strProjectPath + ApplicationForm.cstrTracerDir.Replace('\\', Path.DirectorySeparatorChar);
             // check for trace results folder
             if (Directory.Exists(strTraceResultsPath))
             {

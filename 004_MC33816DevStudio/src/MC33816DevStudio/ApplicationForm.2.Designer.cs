@@ -4,7 +4,6 @@ namespace MC33816DevStudio
     using System.Windows.Forms;
     using System.Drawing;
     using FastColoredTextBoxNS;
-    using psc.register;
     using Ookii.Dialogs;
 
     public partial class ApplicationForm : System.Windows.Forms.Form

@@ -1,6 +1,5 @@
 using AsicSimSuite;
 using FastColoredTextBoxNS;
-using MC33816;
 using MC33816DevStudio.Properties;
 using System;
 using System.Collections.Generic;
@@ -128,7 +127,7 @@ namespace MC33816DevStudio
                 // All generated files go into "sample_code" under the project path. It is created
                 // on demand, and any existing files with the same names are overwritten without a
                 // prompt.
-                string strAsicProjectDir = m_strProjectPath + "\\sample_code";
+                string strAsicProjectDir = Path.Combine(m_strProjectPath, "sample_code");
 
                 // Without part-number naming, the version string from the simulator preferences
                 // becomes the prefix for file names, array names and the include guard. Spaces are
@@ -145,7 +144,7 @@ namespace MC33816DevStudio
                 // depend on it.
                 strChipName = strChipName.Replace(' ', '_');
 
-                using (StreamWriter codeFileWriter = File.CreateText(m_strProjectPath + "\\sample_code\\" + strChipName + "_LoadData.c"))
+                using (StreamWriter codeFileWriter = File.CreateText(Path.Combine(strAsicProjectDir, strChipName + "_LoadData.c")))
                 {
                     InsertOBSARIADisclaimer(codeFileWriter);
                     codeFileWriter.WriteLine("//==============================================================================");
@@ -282,7 +281,7 @@ namespace MC33816DevStudio
 
                 // The header is written after the .c file because it needs the section counts that
                 // only exist once every input has been parsed.
-                using (StreamWriter headerFileWriter = File.CreateText(m_strProjectPath + "\\sample_code\\" + strChipName + "_LoadData.h"))
+                using (StreamWriter headerFileWriter = File.CreateText(Path.Combine(strAsicProjectDir, strChipName + "_LoadData.h")))
                 {
                     InsertOBSARIADisclaimer(headerFileWriter);
                     headerFileWriter.WriteLine("//==============================================================================");
@@ -326,7 +325,7 @@ namespace MC33816DevStudio
                 WriteDramHeaderFile(strChipName);
 
                 /* Give the user a way to open the generated files */
-                string outputDir = m_strProjectPath + "\\sample_code";
+                string outputDir = strAsicProjectDir;
                 CodeGenResultsForm form = new CodeGenResultsForm();
                 form.SetFileLink(outputDir);
                 form.ShowDialog();
@@ -348,7 +347,7 @@ namespace MC33816DevStudio
         {
             string spiFilename = "lpspi";
 
-            using (StreamWriter headerFileWriter = File.CreateText(m_strProjectPath + "\\sample_code\\" + spiFilename + ".h"))
+            using (StreamWriter headerFileWriter = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", spiFilename + ".h")))
             {
                 InsertOBSARIADisclaimer(headerFileWriter);
                 headerFileWriter.WriteLine("/*");
@@ -382,7 +381,7 @@ namespace MC33816DevStudio
                 headerFileWriter.WriteLine("#endif /* LPSPI_H_ */");
             }
 
-            using (StreamWriter codeFileWriter = File.CreateText(m_strProjectPath + "\\sample_code\\" + spiFilename + ".c"))
+            using (StreamWriter codeFileWriter = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", spiFilename + ".c")))
             {
                 InsertOBSARIADisclaimer(codeFileWriter);
                 codeFileWriter.WriteLine("/*");

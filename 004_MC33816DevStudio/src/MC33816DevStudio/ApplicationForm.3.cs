@@ -24,7 +24,7 @@ namespace MC33816DevStudio
             string cFilename = "MC33816";
 
             // Write to .h file
-            using (StreamWriter sw = File.CreateText(m_strProjectPath + "\\sample_code\\" + hFilename + ".h"))
+            using (StreamWriter sw = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", hFilename + ".h")))
             {
                 // Each file begins with the disclaimer text, written before the include guard, so
                 // it lies outside the guarded part of the header.
@@ -88,7 +88,7 @@ namespace MC33816DevStudio
             }
 
             // Write to .c file
-            using (StreamWriter sw = File.CreateText(m_strProjectPath + "\\sample_code\\" + cFilename + ".c"))
+            using (StreamWriter sw = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", cFilename + ".c")))
             {
                 // File.CreateText replaces an existing MC33816.c without asking. It throws if the
                 // sample_code folder does not exist under m_strProjectPath.

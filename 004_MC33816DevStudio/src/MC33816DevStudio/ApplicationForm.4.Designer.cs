@@ -1,4 +1,3 @@
-using MC33816DevStudio.EditorTabs;
 using QualaVio;
 using System.ComponentModel;
 using System.Drawing;

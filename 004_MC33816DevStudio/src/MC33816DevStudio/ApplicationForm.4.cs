@@ -29,7 +29,7 @@ namespace MC33816DevStudio
             // File.CreateText overwrites any existing file without asking, and it throws if the
             // sample_code folder does not exist under m_strProjectPath. Nothing here creates that
             // folder.
-            using (StreamWriter stream = File.CreateText(m_strProjectPath + "\\sample_code\\" + fileNameRoot + ".h"))
+            using (StreamWriter stream = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", fileNameRoot + ".h")))
             {
                 // The disclaimer is written before anything else, so it sits above the include
                 // guard in the generated header.
@@ -94,7 +94,7 @@ namespace MC33816DevStudio
                 stream.WriteLine("#endif /* MC33816_IRQ_H_ */");
             }
 
-            using (StreamWriter stream = File.CreateText(m_strProjectPath + "\\sample_code\\" + fileNameRoot + ".c"))
+            using (StreamWriter stream = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", fileNameRoot + ".c")))
             {
                 // The .c file gets the same disclaimer first, then its includes. The includes must
                 // supply send_single_SPI_Cmd, READ, WRITE and the register names used below.

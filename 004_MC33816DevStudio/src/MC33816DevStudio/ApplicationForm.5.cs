@@ -113,12 +113,10 @@ namespace MC33816DevStudio
             // guard.
             string fileName = "MC33816_spi_map";
             
-            // The path is built by plain concatenation, so m_strProjectPath must not end in a
-            // backslash or the result has a doubled separator. A null path concatenates as an
-            // empty string, which gives a path rooted at the current drive. File.CreateText
+            // The path is joined with Path.Combine under m_strProjectPath. File.CreateText
             // overwrites any existing file of this name, and it throws if the sample_code folder
             // does not exist.
-            using (StreamWriter writer = File.CreateText(m_strProjectPath + "\\sample_code\\" + fileName + ".h"))
+            using (StreamWriter writer = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", fileName + ".h")))
             {
                 // The disclaimer goes out before the include guard, so it sits at the very top of
                 // the header, outside the guarded region.
@@ -241,7 +239,7 @@ namespace MC33816DevStudio
                 writer.WriteLine("#define diag_err_uc1ch2_part1            0x168");
                 writer.WriteLine("#define diag_err_uc1ch2_part2            0x169");
                 writer.WriteLine("#define diag_fw_ext_req                  0x16A");
-                writer.WriteLine("#define diag_iagnosis_option             0x16B");
+                writer.WriteLine("#define diag_diagnosis_option            0x16B");
                 writer.WriteLine("");
                 writer.WriteLine("// IO Register Addresses");
                 // The IO block starts at 0x180 and runs without gaps to 0x1AB. Many of these names
@@ -363,7 +361,7 @@ namespace MC33816DevStudio
             // The header is opened, written and disposed before the .c is created. Each file is
             // therefore fully flushed and closed on its own. Both files are overwritten if they
             // already exist.
-            using (StreamWriter writer = File.CreateText(m_strProjectPath + "\\sample_code\\" + fileName + ".h"))
+            using (StreamWriter writer = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", fileName + ".h")))
             {
                 InsertOBSARIADisclaimer(writer);
 
@@ -435,7 +433,7 @@ namespace MC33816DevStudio
             
             // The same fileName is reused here with a ".c" extension, so this file always pairs
             // with the header written above.
-            using (StreamWriter writer = File.CreateText(m_strProjectPath + "\\sample_code\\" + fileName + ".c"))
+            using (StreamWriter writer = File.CreateText(Path.Combine(m_strProjectPath, "sample_code", fileName + ".c")))
             {
                 // The disclaimer again goes first, ahead of the #include.
                 InsertOBSARIADisclaimer(writer);

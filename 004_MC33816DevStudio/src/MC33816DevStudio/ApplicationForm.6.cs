@@ -8,7 +8,6 @@ using Ookii.Dialogs;
 using System.Xml;
 using AsicSimSuite.AsicSimulator;
 using AsicSimSuite.AsicTracer;
-using PSC.MC33816RegsTab;
 
 namespace MC33816DevStudio
 {
@@ -51,7 +50,7 @@ namespace MC33816DevStudio
             int uc1DriverDisabledAddress = 0;
             int uc1DiagRoutineAddress = 0;
 
-            string xmlLabelsFilename = m_strProjectPath + "\\labels.xml";
+            string xmlLabelsFilename = Path.Combine(m_strProjectPath, "labels.xml");
 
             if (System.IO.File.Exists(xmlLabelsFilename) == true)
             {
@@ -797,7 +796,7 @@ namespace MC33816DevStudio
                 m_strProjectFileName = cstrCommonProjectFileName;
                 m_strProjectPath = strProjectDir;
 
-                string s = Path.GetDirectoryName(Application.ExecutablePath);
+                string s = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                
                 // First copy the default project and source files
                 File.Copy(Path.Combine(s, cstrCommonProjectFileName), strDestPath, true);
@@ -913,6 +912,8 @@ namespace MC33816DevStudio
             SetDramFilenames(m_ProjectFileFormat);
             d1.readDRAMFromFile(m_strDram1Path);
             d2.readDRAMFromFile(m_strDram2Path);
+            // The completion menus offer the labels just read.
+            SetAutocompleteDramLabelNames();
 
             return true;
         }
@@ -994,6 +995,9 @@ namespace MC33816DevStudio
                 m_strCh1SourceFile = Path.GetFileName(Preferences.MicroCodeFileSource[0]);
                 m_strCh2SourceFile = Path.GetFileName(Preferences.MicroCodeFileSource[1]);
                 m_strProjectName = Preferences.Version;
+                // The register file headers name the project by these two.
+                m_strECU = Preferences.EcuName;
+                m_strVersion = Preferences.Version;
             }
 
             // m_bProjectDirSet is always true at this point, because it is set above.

@@ -7,9 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QualaVio;
 using AsicSimSuite.AsicTracer;
-using AsicSimSuite.AsicBurner3816;
-using AsicSimSuite.AsicSimSuite.AsicTracer;
-using AsicSimSuite.AsicSimSuite;
 using FastColoredTextBoxNS;
 using System.Xml.Serialization;
 using Ookii.Dialogs;
@@ -283,7 +280,7 @@ namespace MC33816DevStudio
             // The folder name is written out here rather than taken from cstrCsvDirectory; both
             // must name the same folder, or File.CreateText fails because the caller only creates
             // the folder named by the constant.
-            string mainRegFile = m_strProjectPath + "\\CSV Files\\main_config_reg.csv";
+            string mainRegFile = Path.Combine(m_strProjectPath, "CSV Files", "main_config_reg.csv");
             try
             {
                 // File.CreateText overwrites any earlier file. A failure is reported but not
@@ -324,7 +321,7 @@ namespace MC33816DevStudio
             Ch1CsvString += FormatCsvRegisterString(ch1Counter34Prescaler);
             Ch1CsvString += FormatCsvRegisterString(ch1CtrlRegSplit);
 
-            string ch1RegFile = m_strProjectPath + "\\CSV Files\\ch1_config_reg.csv";
+            string ch1RegFile = Path.Combine(m_strProjectPath, "CSV Files", "ch1_config_reg.csv");
 
             try
             {
@@ -363,7 +360,7 @@ namespace MC33816DevStudio
             Ch2CsvString += FormatCsvRegisterString(ch2Counter34Prescaler);
             Ch2CsvString += FormatCsvRegisterString(ch2CtrlRegSplit);
 
-            string ch2RegFile = m_strProjectPath + "\\CSV Files\\ch2_config_reg.csv";
+            string ch2RegFile = Path.Combine(m_strProjectPath, "CSV Files", "ch2_config_reg.csv");
 
             try
             {
@@ -427,7 +424,7 @@ namespace MC33816DevStudio
             IoCsvString += FormatCsvRegisterString(io_oa_out1_config);
             IoCsvString += FormatCsvRegisterString(io_oa_out2_config);
 
-            string IoRegFile = m_strProjectPath + "\\CSV Files\\io_config_reg.csv";
+            string IoRegFile = Path.Combine(m_strProjectPath, "CSV Files", "io_config_reg.csv");
 
             try
             {
@@ -491,7 +488,7 @@ namespace MC33816DevStudio
             DiagCsvString += FormatCsvRegisterString(diag_fw_external_request);
             DiagCsvString += FormatCsvRegisterString(diag_diagnosis_option);
 
-            string DiagRegFile = m_strProjectPath + "\\CSV Files\\diag_config_reg.csv";
+            string DiagRegFile = Path.Combine(m_strProjectPath, "CSV Files", "diag_config_reg.csv");
 
             try
             {
@@ -524,7 +521,7 @@ namespace MC33816DevStudio
                 dramCsvString += dramBlockControl1.getDecControlValueByLine(i).GetDec() + BREAK + System.Environment.NewLine;
             }
 
-            string filePath = m_strProjectPath + "\\CSV Files\\dram1.csv";
+            string filePath = Path.Combine(m_strProjectPath, "CSV Files", "dram1.csv");
             try
             {
                 using (StreamWriter outfile = File.CreateText(filePath))
@@ -551,7 +548,7 @@ namespace MC33816DevStudio
                 dramCsvString += dramBlockControl2.getDecControlValueByLine(i).GetDec() + BREAK + System.Environment.NewLine;
             }
 
-            filePath = m_strProjectPath + "\\CSV Files\\dram2.csv";
+            filePath = Path.Combine(m_strProjectPath, "CSV Files", "dram2.csv");
             // Written even when DRAM1 failed, because each file has its own try/catch.
             try
             {

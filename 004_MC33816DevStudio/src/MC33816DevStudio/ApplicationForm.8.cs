@@ -16,12 +16,62 @@ namespace MC33816DevStudio
     {
         #region Fields
 
-        public string m_strProjectPath { get; set; }
-
         public bool[] bNotSaved;
+
+        /// <summary>
+        /// Format (hex or binary) of the open project's register files, taken from its main
+        /// register file; the register and DRAM parsers read with it.
+        /// </summary>
+        public IOFormat m_ProjectFileFormat = IOFormat.Binary;
+        // Off while a batch of register files is saved, so no message box per file appears.
+        private bool m_bShowRegSaveMsg = true;
+        // The register Load buttons ask for a file, except while a whole project is loaded.
+        private bool m_bPromptForFileName = true;
+        // Generated files and arrays are named after the part number instead of the project.
+        private bool m_bUsePartNumberNaming = false;
         #endregion
 
         #region Initialization
+
+        public ApplicationForm()
+        {
+            InitializeComponent();
+            InitializeMainRegisterControls();
+            InitializeChannel1RegisterControls();
+            InitializeChannel2RegisterControls();
+            InitializeIoRegisterControls();
+            InitializeDiagRegisterControls();
+            InitTracerControlList();
+            InitAutoCompleteMenus();
+
+            bNotSaved = new bool[2];
+            mruMgr = new MRUManager(recentProjectsToolStripMenuItem, recentProjectClicked_handler);
+
+            // Edits of a register group, and of a microcode editor, mark it unsaved.
+            foreach (Control c in panel2.Controls) if (c is QualaVio.Psc16BitRegister) c.Controls["hexValue"].TextChanged += OnMainRegChanged;
+            foreach (Control c in panel1.Controls) if (c is QualaVio.Psc16BitRegister) c.Controls["hexValue"].TextChanged += OnCh1RegChanged;
+            foreach (Control c in panel3.Controls) if (c is QualaVio.Psc16BitRegister) c.Controls["hexValue"].TextChanged += OnCh2RegChanged;
+            foreach (Control c in panel4.Controls) if (c is QualaVio.Psc16BitRegister) c.Controls["hexValue"].TextChanged += OnIoRegChanged;
+            foreach (Control c in panel5.Controls) if (c is QualaVio.Psc16BitRegister) c.Controls["hexValue"].TextChanged += OnDiagRegChanged;
+            microCodeTextBox1.TextChanged += (s, e) => bNotSaved[0] = true;
+            microCodeTextBox2.TextChanged += (s, e) => bNotSaved[1] = true;
+
+            EnableControls(false);
+        }
+
+        /// <summary>
+        /// Enables the controls that read or write the files of an open project.
+        /// </summary>
+        private void EnableControls(bool bEnable)
+        {
+            btnLoadMainReg.Enabled = btnSaveMainReg.Enabled = bEnable;
+            btnLoadCh1Reg.Enabled = btnSaveCh1Reg.Enabled = bEnable;
+            btnLoadCh2Reg.Enabled = btnSaveCh2Reg.Enabled = bEnable;
+            btnLoadIoReg.Enabled = btnSaveIoReg.Enabled = bEnable;
+            btnLoadDiagReg.Enabled = btnSaveDiagReg.Enabled = bEnable;
+            dramBlockControl1.Enabled = dramBlockControl2.Enabled = bEnable;
+            setProjectNamesToolStripMenuItem.Enabled = bEnable;
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -266,6 +316,37 @@ namespace MC33816DevStudio
 
         #region OldEvents
 
+        private void newProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            NewProject dlg = new NewProject();
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                string strProjectFile = Path.Combine(dlg.m_strProjectPath, cstrCommonProjectFileName);
+
+                if (OpenProjectFile(strProjectFile))
+                    mruMgr.AddRecentFile(strProjectFile);
+            }
+        }
+
+        private void openProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "Project files|" + cstrCommonProjectFileName + ";*" + cstrProjFileExt + ";*" + cstrOldProjFileExt + "|All files (*.*)|*.*";
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                if (OpenProjectFile(dlg.FileName))
+                    mruMgr.AddRecentFile(dlg.FileName);
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // OnClosing asks about unsaved microcode and registers.
+            Close();
+        }
+
         private void toolTip1_Popup(object sender, PopupEventArgs e)
         {
             e.ToolTipSize = new Size(200, 200);
@@ -299,6 +380,8 @@ namespace MC33816DevStudio
 
                 // The project name is "EcuName.Version", e.g. "ECU1" and "V2" give "ECU1.V2".
                 m_strProjectName = Preferences.EcuName + "." + Preferences.Version;
+                m_strECU = Preferences.EcuName;
+                m_strVersion = Preferences.Version;
                 labelTitle.Text = cstrAppTitle + " - " + m_strProjectName;
             }
         }

@@ -4,6 +4,8 @@ namespace MC33816DevStudio
     {
         private void InitializeMainRegisterControls()
         {
+            string newLine = System.Environment.NewLine;
+
             mainClockPrescaler.Bit00Label = "0" + newLine + "ck_per" + newLine + newLine;
             mainClockPrescaler.Bit01Label = "1" + newLine + "ck_per" + newLine + newLine;
             mainClockPrescaler.Bit02Label = "2" + newLine + "ck_per" + newLine + newLine;

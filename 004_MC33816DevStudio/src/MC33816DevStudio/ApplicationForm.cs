@@ -115,25 +115,25 @@ namespace MC33816DevStudio
         public const string cstrOldProjFileExt = ".816proj";
         public const string cstrAppTitle = "MC33816 Developer Studio";
         /// <summary>
-        /// All the register and DRAM paths below start with a backslash. They are meant to be
+        /// All the register and DRAM paths below start with the directory separator. They are meant to be
         /// appended straight to a project directory string that has no trailing separator. Passing
         /// them as the second argument of Path.Combine would discard the directory, because a
         /// rooted second part wins.
         /// </summary>
-        public const string cstrDram1Path = @"\registers\dram1.bin";
-        public const string cstrDram2Path = @"\registers\dram2.bin";
-        public const string cstrDram1PathHex = @"\registers\dram1.hex";
-        public const string cstrDram2PathHex = @"\registers\dram2.hex";
-        public const string cstrMainRegPath = @"\registers\main_config_reg.bin";
-        public const string cstrCh1RegPath = @"\registers\ch1_config_reg.bin";
-        public const string cstrCh2RegPath = @"\registers\ch2_config_reg.bin";
-        public const string cstrIoRegPath = @"\registers\io_config_reg.bin";
-        public const string cstrDiagRegPath = @"\registers\diag_config_reg.bin";
-        public const string cstrMainRegPathHex = @"\registers\main_config_reg.hex";
-        public const string cstrCh1RegPathHex = @"\registers\ch1_config_reg.hex";
-        public const string cstrCh2RegPathHex = @"\registers\ch2_config_reg.hex";
-        public const string cstrIoRegPathHex = @"\registers\io_config_reg.hex";
-        public const string cstrDiagRegPathHex = @"\registers\diag_config_reg.hex";
+        public static readonly string cstrDram1Path = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "dram1.bin");
+        public static readonly string cstrDram2Path = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "dram2.bin");
+        public static readonly string cstrDram1PathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "dram1.hex");
+        public static readonly string cstrDram2PathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "dram2.hex");
+        public static readonly string cstrMainRegPath = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "main_config_reg.bin");
+        public static readonly string cstrCh1RegPath = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "ch1_config_reg.bin");
+        public static readonly string cstrCh2RegPath = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "ch2_config_reg.bin");
+        public static readonly string cstrIoRegPath = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "io_config_reg.bin");
+        public static readonly string cstrDiagRegPath = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "diag_config_reg.bin");
+        public static readonly string cstrMainRegPathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "main_config_reg.hex");
+        public static readonly string cstrCh1RegPathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "ch1_config_reg.hex");
+        public static readonly string cstrCh2RegPathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "ch2_config_reg.hex");
+        public static readonly string cstrIoRegPathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "io_config_reg.hex");
+        public static readonly string cstrDiagRegPathHex = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("registers", "diag_config_reg.hex");
         public const string cstrCh1SourceDir = @"MicrocodeCh1";
         public const string cstrCh2SourceDir = @"MicrocodeCh2";
         /// <summary>
@@ -171,10 +171,10 @@ namespace MC33816DevStudio
         /// </summary>
         public const string cstrDramCsvHeader = "DRAM Address, Hex Value, Decimal Value\r\n";
         /// <summary>
-        /// Leading backslash and an embedded space, so any command line built from a path
+        /// Leading directory separator and an embedded space, so any command line built from a path
         /// containing it must be quoted.
         /// </summary>
-        public const string cstrCsvDirectory = @"\CSV Files";
+        public static readonly string cstrCsvDirectory = System.IO.Path.DirectorySeparatorChar + "CSV Files";
 
         public const string cstrAsmOutFile = "Assembler output file ";
         /// <summary>
@@ -444,78 +444,14 @@ namespace MC33816DevStudio
         private QualaVio.Psc16BitRegister io_fbk_sens_seq1_ch1;
         private QualaVio.Psc16BitRegister io_fbk_sens_seq1_ch2;
         private QualaVio.Psc16BitRegister io_fbk_sens_seq0_ch2;
-        private QualaVio.Psc16BitRegister io_vds_thresholds_hs;
         private QualaVio.Psc16BitRegister io_cur_block_access_part_2;
         private QualaVio.Psc16BitRegister io_cur_block_access_part_1;
         private QualaVio.Psc16BitRegister io_out_acc_seq1_ch2;
         private QualaVio.Psc16BitRegister io_out_acc_seq0_ch2;
         private QualaVio.Psc16BitRegister io_out_acc_seq1_ch1;
         private QualaVio.Psc16BitRegister io_out_acc_seq0_ch1;
-        private QualaVio.Psc16BitRegister io_ls_slewrate;
-        private QualaVio.Psc16BitRegister io_hs_slewrate;
         private QualaVio.Psc16BitRegister io_vds_thresholds_ls_part_2;
         private QualaVio.Psc16BitRegister io_vds_thresholds_ls_part_1;
-        private QualaVio.Psc16BitRegister io_vsrc_thresholds_hs;
-        private QualaVio.Psc16BitRegister io_current_filter34l;
-        private QualaVio.Psc16BitRegister io_current_filter12;
-        private QualaVio.Psc16BitRegister io_adc3_result;
-        private QualaVio.Psc16BitRegister io_adc2_result;
-        private QualaVio.Psc16BitRegister io_adc1_result;
-        private QualaVio.Psc16BitRegister io_offset_compensation3;
-        private QualaVio.Psc16BitRegister io_offset_compensation2;
-        private QualaVio.Psc16BitRegister io_offset_compensation1;
-        private QualaVio.Psc16BitRegister io_boost_filter;
-        private QualaVio.Psc16BitRegister io_boost_dac_access;
-        private QualaVio.Psc16BitRegister io_boost_dac;
-        private QualaVio.Psc16BitRegister io_current_filter4h4neg;
-        private QualaVio.Psc16BitRegister io_bias_config;
-        private QualaVio.Psc16BitRegister io_dac4neg_value;
-        private QualaVio.Psc16BitRegister io_dac4h_value;
-        private QualaVio.Psc16BitRegister io_dac4l_value;
-        private QualaVio.Psc16BitRegister io_dac3_value;
-        private QualaVio.Psc16BitRegister io_dac2_value;
-        private QualaVio.Psc16BitRegister io_dac1_value;
-        private QualaVio.Psc16BitRegister io_hs5_ls_act;
-        private QualaVio.Psc16BitRegister io_hs34_ls_act;
-        private QualaVio.Psc16BitRegister io_hs12_ls_act;
-        private QualaVio.Psc16BitRegister io_bootstrap_charged;
-        private QualaVio.Psc16BitRegister io_oa_out2_config;
-        private QualaVio.Psc16BitRegister io_oa_out1_config;
-        private QualaVio.Psc16BitRegister io_dac_settling_time;
-        private QualaVio.Psc16BitRegister diag_ls1_diag_config1;
-        private QualaVio.Psc16BitRegister diag_ls3_output_config;
-        private QualaVio.Psc16BitRegister diag_ls3_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls3_diag_config1;
-        private QualaVio.Psc16BitRegister diag_ls2_output_config;
-        private QualaVio.Psc16BitRegister diag_ls2_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls2_diag_config1;
-        private QualaVio.Psc16BitRegister diag_ls1_output_config;
-        private QualaVio.Psc16BitRegister diag_ls1_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls4_diag_config1;
-        private QualaVio.Psc16BitRegister diag_ls4_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls4_output_config;
-        private QualaVio.Psc16BitRegister diag_ls6_output_config;
-        private QualaVio.Psc16BitRegister diag_ls6_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls6_diag_config1;
-        private QualaVio.Psc16BitRegister diag_ls5_output_config;
-        private QualaVio.Psc16BitRegister diag_ls5_diag_config2;
-        private QualaVio.Psc16BitRegister diag_ls5_diag_config1;
-        private QualaVio.Psc16BitRegister diag_hs5_output_config;
-        private QualaVio.Psc16BitRegister diag_hs5_diag_config_2;
-        private QualaVio.Psc16BitRegister diag_hs5_diag_config_1;
-        private QualaVio.Psc16BitRegister diag_hs4_output_config;
-        private QualaVio.Psc16BitRegister diag_hs4_diag_config_2;
-        private QualaVio.Psc16BitRegister diag_hs4_diag_config_1;
-        private QualaVio.Psc16BitRegister diag_hs3_output_config;
-        private QualaVio.Psc16BitRegister diag_hs3_diag_config_2;
-        private QualaVio.Psc16BitRegister diag_hs3_diag_config_1;
-        private QualaVio.Psc16BitRegister diag_hs2_output_config;
-        private QualaVio.Psc16BitRegister diag_hs2_diag_config_2;
-        private QualaVio.Psc16BitRegister diag_hs2_diag_config_1;
-        private QualaVio.Psc16BitRegister diag_hs1_output_config;
-        private QualaVio.Psc16BitRegister diag_hs1_diag_config_2;
-        private QualaVio.Psc16BitRegister diag_hs1_diag_config_1;
-        private QualaVio.Psc16BitRegister diag_ls7_output_config;
         private QualaVio.Psc16BitRegister diag_err_seq1ch2_part2;
         private QualaVio.Psc16BitRegister diag_err_seq1ch2_part1;
         private QualaVio.Psc16BitRegister diag_err_seq0ch2_part2;
@@ -551,8 +487,6 @@ namespace MC33816DevStudio
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.ToolStripButton toolStripBtnSaveAll;
         private System.Windows.Forms.ToolStripButton toolStripBtnSaveAs;
-        private QualaVio.Psc16BitRegister io_offset_compensation4;
-        private QualaVio.Psc16BitRegister io_adc4_result;
         private System.Windows.Forms.TabPage tabTracer;
         private System.Windows.Forms.Button TraceResultsBtn;
         private System.Windows.Forms.GroupBox groupBox10;

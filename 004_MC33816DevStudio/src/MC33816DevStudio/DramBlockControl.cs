@@ -57,7 +57,7 @@ namespace MC33816DevStudio
 				{
 					bLastLine = true;
 				}
-				objDRAMFile.Write(regFile.FormatLine(getBinValueByLine(cnt), format, null, bLastLine));
+				objDRAMFile.Write(RegFile.FormatLine(getBinValueByLine(cnt), format, null, bLastLine));
 				string label = getLabelByLine(cnt);
 				if (label.Length > 0)
 				{
@@ -98,17 +98,16 @@ namespace MC33816DevStudio
 			string strInclude = "";
 			// The saved file's path picks the channel source. Any other FileName leaves dataFile
 			// empty.
-			if (FileName.Contains("\\registers\\dram1.bin") || FileName.Contains("\\registers\\dram1.hex"))
+			if (FileName.Contains(ApplicationForm.cstrDram1Path) || FileName.Contains(ApplicationForm.cstrDram1PathHex))
 			{
 				dataFile = System.IO.Path.Combine(Program.app.m_strCh1SourcePath, Program.app.m_strCh1SourceFile);
 			}
-			else if (FileName.Contains("\\registers\\dram2.bin") || FileName.Contains("\\registers\\dram2.hex"))
+			else if (FileName.Contains(ApplicationForm.cstrDram2Path) || FileName.Contains(ApplicationForm.cstrDram2PathHex))
 			{
 				dataFile = System.IO.Path.Combine(Program.app.m_strCh2SourcePath, Program.app.m_strCh2SourceFile);
 			}
-			// With no backslash, LastIndexOf returns -1 and the whole name is kept. Otherwise only
-			// the file name goes into the include.
-			int def_file_start_index = strDefFileName.LastIndexOf("\\");
+			// Only the file name goes into the include.
+			int def_file_start_index = strDefFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			string def_file = strDefFileName.Substring(def_file_start_index + 1);
 			strInclude = "#include \"" + def_file + "\";";
 			// The include is added only when a definitions file exists on disk. SaveFile creates
@@ -167,9 +166,8 @@ namespace MC33816DevStudio
 			using (System.IO.StreamReader regfile = new System.IO.StreamReader(filePath))
 			{
 				int line2 = 0;
-				// The format comes from the project setting, not from the extension of the chosen
-				// file.
-				AsicSimSuite.AsicTracer.IOFormat format = app.m_ProjectFileFormat;
+				// The format comes from the extension of the chosen file.
+				AsicSimSuite.AsicTracer.IOFormat format = RegFile.GetFormat(filePath);
 				string[] dataRows = regFile.ParseFile(format, regfile);
 				foreach (string dataRow in dataRows)
 				{

@@ -165,7 +165,7 @@ namespace MC33816DevStudio
             //
             // Build the project path
             //
-            strProjectLocation = strProjectLocation + "\\";
+            strProjectLocation = strProjectLocation + Path.DirectorySeparatorChar;
             // For example, location "C:\Work" and name "Inj" give "C:\Work\Inj".
             strProjectLocation += tbProjectName.Text;
             m_strProjectPath = strProjectLocation;
@@ -211,7 +211,7 @@ namespace MC33816DevStudio
                             string[] strDirs = new string[]
                             {
                                 "bin",
-                                "Registers",
+                                "registers",
                                 "Actuator",
                                 "Feedbacks",
                                 "Logic_Wave",
@@ -259,6 +259,18 @@ namespace MC33816DevStudio
                             MessageBox.Show("Failed to create the source code files. " + ex.Message, "Create New Project");
                         }
 
+                        // The generator filled both DRAM tables of the main window. They are saved
+                        // into the project with their labels (dram1.def, dram2.def), which the
+                        // generated sources include.
+                        appForm.m_strProjectPath = m_strProjectPath;
+                        appForm.m_strCh1SourcePath = strCh1SourceCodePath;
+                        appForm.m_strCh2SourcePath = strCh2SourceCodePath;
+                        appForm.m_strCh1SourceFile = m_strCh1Filename;
+                        appForm.m_strCh2SourceFile = m_strCh2Filename;
+                        appForm.SetDramFilenames(AsicSimSuite.AsicTracer.IOFormat.Binary);
+                        ((DramBlockControl)appForm.tabDRAM1.Controls["dramBlockControl1"]).SaveFile(AsicSimSuite.AsicTracer.IOFormat.Binary, ".bin");
+                        ((DramBlockControl)appForm.tabDRAM2.Controls["dramBlockControl2"]).SaveFile(AsicSimSuite.AsicTracer.IOFormat.Binary, ".bin");
+
                         break;
                     default:
                         // The user clicked Cancel or simply closed the form
@@ -274,17 +286,17 @@ namespace MC33816DevStudio
             else
             {
                 m_strCh1Filename = tbCh1SourceFile.Text;
-                int nLastBackSlashInd = m_strCh1Filename.LastIndexOf("\\");
+                int nLastBackSlashInd = m_strCh1Filename.LastIndexOf(Path.DirectorySeparatorChar);
                 // LastIndexOf returns -1 when there is no backslash, so Substring(0) keeps the
                 // whole text. For example, "C:\src\inj.psc" becomes "inj.psc".
                 m_strCh1Filename = m_strCh1Filename.Substring(nLastBackSlashInd + 1);   // Strip path name
 
                 m_strCh2Filename = tbCh2SourceFile.Text;
-                nLastBackSlashInd = m_strCh2Filename.LastIndexOf("\\");
+                nLastBackSlashInd = m_strCh2Filename.LastIndexOf(Path.DirectorySeparatorChar);
                 m_strCh2Filename = m_strCh2Filename.Substring(nLastBackSlashInd + 1);   // Strip path name
 
                 // Create the project folders
-                string[] strProjectDirs = { "bin", "Registers", "Actuator", "Feedbacks", "Logic_Wave", "Simulator", "Stimulus", "MicrocodeCh1", "MicrocodeCh2" };
+                string[] strProjectDirs = { "bin", "registers", "Actuator", "Feedbacks", "Logic_Wave", "Simulator", "Stimulus", "MicrocodeCh1", "MicrocodeCh2" };
                 foreach (string strDir in strProjectDirs)
                     Directory.CreateDirectory(Path.Combine(m_strProjectPath, strDir));
 
@@ -311,13 +323,13 @@ namespace MC33816DevStudio
                 //
                 // Generate default register files
                 //
-                string strAppPath = Path.GetDirectoryName (Assembly.GetEntryAssembly().Location);
+                string strAppPath = Path.GetDirectoryName (Assembly.GetExecutingAssembly().Location);
 
                 //
                 // Main config reg
                 //
-                string strNewFilePath = m_strProjectPath + "\\registers\\main_config_reg.bin";
-                string strOldFilePath = strAppPath + "\\registers\\main_config_reg.bin";
+                string strNewFilePath = Path.Combine(m_strProjectPath, "registers", "main_config_reg.bin");
+                string strOldFilePath = Path.Combine(strAppPath, "registers", "main_config_reg.bin");
 
                 // Any failure to copy the template falls back to writing zero data, whether the
                 // file is missing, locked or denied. The project gets the file unless writing it
@@ -340,8 +352,8 @@ namespace MC33816DevStudio
                 //
                 // Ch. 1 config reg
                 //
-                strNewFilePath = m_strProjectPath + "\\registers\\ch1_config_reg.bin";
-                strOldFilePath = strAppPath + "\\registers\\ch1_config_reg.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "ch1_config_reg.bin");
+                strOldFilePath = Path.Combine(strAppPath, "registers", "ch1_config_reg.bin");
 
                 try
                 {
@@ -361,8 +373,8 @@ namespace MC33816DevStudio
                 //
                 // Ch. 2 config reg
                 //
-                strNewFilePath = m_strProjectPath + "\\registers\\ch2_config_reg.bin";
-                strOldFilePath = strAppPath + "\\registers\\ch2_config_reg.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "ch2_config_reg.bin");
+                strOldFilePath = Path.Combine(strAppPath, "registers", "ch2_config_reg.bin");
 
                 try
                 {
@@ -382,8 +394,8 @@ namespace MC33816DevStudio
                 //
                 // I/O Config reg
                 //
-                strNewFilePath = m_strProjectPath + "\\registers\\io_config_reg.bin";
-                strOldFilePath = strAppPath + "\\registers\\io_config_reg.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "io_config_reg.bin");
+                strOldFilePath = Path.Combine(strAppPath, "registers", "io_config_reg.bin");
 
                 try
                 {
@@ -403,8 +415,8 @@ namespace MC33816DevStudio
                 //
                 // Diag config reg
                 //
-                strNewFilePath = m_strProjectPath + "\\registers\\diag_config_reg.bin";
-                strOldFilePath = strAppPath + "\\registers\\diag_config_reg.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "diag_config_reg.bin");
+                strOldFilePath = Path.Combine(strAppPath, "registers", "diag_config_reg.bin");
 
                 try
                 {
@@ -424,8 +436,8 @@ namespace MC33816DevStudio
                 //
                 // Copy label XML file
                 //
-                strOldFilePath = strAppPath + "\\registers\\labels.xml";
-                strNewFilePath = m_strProjectPath + "\\labels.xml";
+                strOldFilePath = Path.Combine(strAppPath, "registers", "labels.xml");
+                strNewFilePath = Path.Combine(m_strProjectPath, "labels.xml");
                 try
                 {
                     File.Copy(strOldFilePath, strNewFilePath, true);
@@ -435,10 +447,11 @@ namespace MC33816DevStudio
                 //
                 // Create DRAM files
                 //
-                strNewFilePath = m_strProjectPath + "\\registers\\dram1.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "dram1.bin");
 
-                // DRAM files have no template. Both are always written as cDramSize zero lines,
-                // replacing any existing file.
+                // DRAM files have no template. Unless the generator has saved its tables above, both
+                // are written as cDramSize zero lines, replacing any existing file.
+                if (!chkbGenerateSourceFiles.Checked)
                 using (StreamWriter DramSw = File.CreateText(strNewFilePath))
                 {
                     for (int i = 0; i < cDramSize; i++)
@@ -447,8 +460,9 @@ namespace MC33816DevStudio
                     }
                 }
 
-                strNewFilePath = m_strProjectPath + "\\registers\\dram2.bin";
+                strNewFilePath = Path.Combine(m_strProjectPath, "registers", "dram2.bin");
 
+                if (!chkbGenerateSourceFiles.Checked)
                 using (StreamWriter DramSw = File.CreateText(strNewFilePath))
                 {
                     for (int i = 0; i < cDramSize; i++)

@@ -51,7 +51,7 @@ namespace MC33816DevStudio {
         /// number is a binary string. Hex lines end with a comma except the last, padded to 20
         /// characters so the comments line up.
         /// </summary>
-        public string FormatLine( string number, IOFormat format, string comment, bool last = false ) {
+        public static string FormatLine( string number, IOFormat format, string comment, bool last = false ) {
             string line = "";
 
             switch ( format ) {
@@ -202,7 +202,7 @@ namespace MC33816DevStudio {
             return strBin;
         }
 
-        private string Binary2Hex( string strBinary, bool bAddPrefix = true ) {
+        private static string Binary2Hex( string strBinary, bool bAddPrefix = true ) {
             string strReturn = "";
             if ( bAddPrefix == true )
                 strReturn = "0x";

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using FastColoredTextBoxNS;
-using AsicSimSuite.AsicSimulator;
+using AsicSimSuite.AsicAsm;
 using System.Text.RegularExpressions;
 
 
@@ -358,8 +358,8 @@ namespace PscEdit
             }
 
             labelList.Clear();
-            // The search requires whitespace after the colon, so a label with nothing after it on
-            // the line is not found.
+            // The search requires whitespace after the colon; a line break counts, so a label
+            // alone on its line is found too.
             foreach (int i in tb.FindLines(@"\w+:\s+", RegexOptions.Multiline))
             {
                 uncomment = SyncTextBox.UnComment(tb.Lines[i]).Trim();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
 using FastColoredTextBoxNS;
+using AsicSimSuite.AsicAsm;
 
 namespace PscEdit
 {
@@ -26,7 +27,7 @@ namespace PscEdit
 			TextChanged += SyncTextBox_TextChanged;
 
 			// Looks for the syntax file beside the executable first, then at a fixed install path.
-			string config = Application.StartupPath + "\\assembler\\config\\syntax.xml";
+			string config = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "assembler", "config", "syntax.xml");
 			if(System.IO.File.Exists(config))
 				syntax = new MgsSyntax(config);
 			else
@@ -35,7 +36,39 @@ namespace PscEdit
 
 		void SyncTextBox_TextChanged(object sender, TextChangedEventArgs e)
 		{
+			CountCodeLines();
 			SyntaxHighlight(e.ChangedRange);
+		}
+
+		/// <summary>
+		/// Code address of each text line: that of the instruction on it, or, for a line without
+		/// one (blank, comment, #directive, label alone), that of the next instruction. Worked out
+		/// again at each change of the text.
+		/// </summary>
+		public int[] CodeLineNumbers { get; set; }
+
+		private static readonly Regex labelRegex = new Regex(@"^\s*\w+\s*:");
+
+		private void CountCodeLines()
+		{
+			IList<string> lines = Lines;
+			int[] numbers = new int[lines.Count];
+			int address = 0;
+			for (int i = 0; i < lines.Count; i++)
+			{
+				numbers[i] = address;
+				string code = UnComment(lines[i]);
+				if (code.StartsWith("#"))
+					continue;
+				// The statement follows a leading label and ends at the first ';'.
+				code = labelRegex.Replace(code, string.Empty);
+				int end = code.IndexOf(';');
+				if (end >= 0)
+					code = code.Substring(0, end);
+				if (code.Trim().Length > 0)
+					address++;
+			}
+			CodeLineNumbers = numbers;
 		}
 
 		#region Code highights
@@ -162,15 +195,16 @@ namespace PscEdit
 
 		public void Select(int a, int b)
 		{
+			base.Select(a, b);
 		}
 		public int SelectionStart
 		{
-			set { }
-			get { return 1; }
+			set { base.SelectionStart = value; }
+			get { return base.SelectionStart; }
 		}
 		public int GetLineFromCharIndex(int i)
 		{
-			return 0;
+			return base.GetLineFromCharIndex(i);
 		}
 
 		/// <summary>

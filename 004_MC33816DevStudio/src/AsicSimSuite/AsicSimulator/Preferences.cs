@@ -455,7 +455,7 @@ namespace AsicSimSuite.AsicSimulator
 
         /// <summary>
         /// Arrays get three slots per channel, but only indexes 0 and 1 are used by the loaders and
-        /// writers. Each data-port table gets AsicTracer.DataPortSize entries, one per address.
+        /// writers. Each data-port table gets Status.DataRamCellNumber entries, one per address.
         /// </summary>
         private static void InitPreferences()
         {
@@ -476,9 +476,9 @@ namespace AsicSimSuite.AsicSimulator
 
             for (int dpram = 0; dpram < 3; dpram++)
             {
-                dpUnitList[dpram] = new DataUnit[AsicTracer.DataPortSize];
-                indexSelected[dpram] = new byte[AsicTracer.DataPortSize];
-                dpFormatList[dpram] = new AsicTracer.IOFormat[AsicTracer.DataPortSize];
+                dpUnitList[dpram] = new DataUnit[Status.DataRamCellNumber];
+                indexSelected[dpram] = new byte[Status.DataRamCellNumber];
+                dpFormatList[dpram] = new AsicTracer.IOFormat[Status.DataRamCellNumber];
             }
         }
         private static void SetDefaultValues()
@@ -502,7 +502,7 @@ namespace AsicSimSuite.AsicSimulator
                 microCodeFileBinaryDate[cIndex] = long.MinValue;
                 microCodeFileHexDate[cIndex] = long.MinValue;
                 dpAddressFormat[cIndex] = AsicTracer.IOFormat.Hex;
-                for (int j = 0; j < AsicTracer.DataPortSize; j++)
+                for (int j = 0; j < Status.DataRamCellNumber; j++)
                 {
                     dpUnitList[cIndex][j] = DataUnit.Time;
                     indexSelected[cIndex][j] = 0;
@@ -1162,7 +1162,7 @@ namespace AsicSimSuite.AsicSimulator
             //size of the Dual Ported Ram= 64
             //Index= 0 to 63
             //Index= Address
-            for (int i = 0; i < AsicTracer.DataPortSize; i++)
+            for (int i = 0; i < Status.DataRamCellNumber; i++)
             {
                 writer.WriteStartElement("Entry");
                 writer.WriteAttributeString("address", i.ToString());

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using AsicSimSuite.AsicShared;
 using AsicSimSuite.AsicSimulator;
 using AsicSimSuite.AsicTracer;
 

@@ -1,0 +1,1 @@
+# Signals shown in the simulator's wave window, one per line.

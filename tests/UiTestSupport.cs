@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+// Keeps message boxes and dialogs from blocking a window test. While it lives, a timer on the
+// test's UI thread looks at every modal form that opens (it ticks inside the modal loop too),
+// notes its caption and text in Seen, and hands it to the answer function: that may fill in
+// or click the form's controls and returns the DialogResult that closes it (None leaves it open,
+// e.g. after clicking a button that closes it; a form still open 2 s later is answered again).
+// Without an answer function every modal form is
+// closed with Cancel (a message box then returns Cancel; Yes/No boxes return No).
+// Create it on the thread that runs the window, before the call that opens a dialog.
+public sealed class UiTestSupport : IDisposable
+{
+    readonly Timer timer = new Timer { Interval = 50 };
+    readonly Func<Form, DialogResult> answer;
+    readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
+    public readonly List<string> Seen = new List<string>();
+
+    // Mono's file dialogs start on the desktop and, where that folder is missing, answer every
+    // Open/Save with a message instead of the file.
+    static UiTestSupport()
+    {
+        string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+        if (desktop.Length > 0)
+            System.IO.Directory.CreateDirectory(desktop);
+    }
+
+    public UiTestSupport(Func<Form, DialogResult> answer = null)
+    {
+        this.answer = answer ?? (f => DialogResult.Cancel);
+        timer.Tick += (s, e) =>
+        {
+            Form[] modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray();
+            foreach (Form f in modal)
+            {
+                // A form still open a while after its answer (e.g. a file dialog that first showed
+                // a message of its own) is answered again once it is the topmost one.
+                DateTime last;
+                if (answered.TryGetValue(f, out last) && (DateTime.Now - last).TotalSeconds < 2 || (answered.ContainsKey(f) && f != modal.Last()))
+                    continue;
+                answered[f] = DateTime.Now;
+                Seen.Add(f.Text + ": " + MessageText(f));
+                // Answered after this tick, so a dialog that the answer opens gets its own ticks.
+                Form form = f;
+                form.BeginInvoke(new Action(() =>
+                {
+                    DialogResult r = this.answer(form);
+                    if (r != DialogResult.None)
+                        form.DialogResult = r;
+                }));
+            }
+        };
+        timer.Start();
+    }
+
+    // The text of a message box (Mono draws it from a private field), else the form's labels.
+    static string MessageText(Form f)
+    {
+        FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        if (fi != null)
+            return (string)fi.GetValue(f);
+        return string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text));
+    }
+
+    // Finds a control of the form by name, at any depth.
+    public static T Find<T>(Control parent, string name) where T : Control
+    {
+        return (T)parent.Controls.Find(name, true).First();
+    }
+
+    public void Dispose()
+    {
+        timer.Stop();
+        timer.Dispose();
+    }
+}
