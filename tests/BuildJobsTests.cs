@@ -167,27 +167,6 @@ public class BuildJobsTests : IDisposable
         Assert.Equal(before, tb.Text);
     }
 
-    // Answers a file dialog with a path, as a user types it and clicks Save or Open.
-    static DialogResult FileAnswer(Form f, string file)
-    {
-        ComboBox fileName = AllControls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-        if (fileName == null)
-            return DialogResult.Cancel;
-        fileName.Text = file;
-        AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-        return DialogResult.None;
-    }
-
-    static IEnumerable<Control> AllControls(Control parent)
-    {
-        foreach (Control c in parent.Controls)
-        {
-            yield return c;
-            foreach (Control d in AllControls(c))
-                yield return d;
-        }
-    }
-
     [Fact]
     public void TracerOptionsAreSavedClearedAndLoadedBack()
     {
@@ -201,7 +180,7 @@ public class BuildJobsTests : IDisposable
         jr1.SetCheck(true);
         jr1.Value = "1F";
 
-        answer = f => FileAnswer(f, conf);
+        answer = f => WindowTest.FileAnswer(f, conf);
         Call("SaveConfigBtn_Click", null, EventArgs.Empty);
         Call("ClearAllBtn_Click", null, EventArgs.Empty);
         Assert.False(w1.Checked || jr1.Checked);

@@ -11,16 +11,6 @@ using Xunit;
 // register editor titled and captioned, and closing it with no project open ends the program.
 public class MainWindowTests
 {
-    static IEnumerable<Control> AllControls(Control parent)
-    {
-        foreach (Control c in parent.Controls)
-        {
-            yield return c;
-            foreach (Control d in AllControls(c))
-                yield return d;
-        }
-    }
-
     [Fact]
     public void ProgramStartOpensTheWindowWithAllTabsAndRegisterTitles()
     {
@@ -35,7 +25,7 @@ public class MainWindowTests
                 return;
             timer.Stop();
             tabs = UiTestSupport.Find<TabControl>(app, "tabCtrlRegisters").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
-            registers = AllControls(app).OfType<Psc16BitRegister>().ToList();
+            registers = WindowTest.AllControls(app).OfType<Psc16BitRegister>().ToList();
             toolbarImage = UiTestSupport.Find<ToolStrip>(app, "toolStrip1").Items["toolStripBtnOpenFile"].Image;
             app.Close();
         };

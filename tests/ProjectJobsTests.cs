@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MC33816DevStudio;
 using QualaVio;
@@ -10,44 +9,8 @@ using Xunit;
 // The main window's project jobs (issue 7) through its own menus, buttons and handlers, as a user
 // runs them (needs DISPLAY). Dialogs are answered by UiTestSupport; the templates that New
 // Project copies come from beside the program's assemblies.
-public class ProjectJobsTests : IDisposable
+public class ProjectJobsTests : WindowTest
 {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "ProjectJobsTests" + Guid.NewGuid().ToString("N"));
-    readonly ApplicationForm app;
-    readonly string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
-    public ProjectJobsTests()
-    {
-        Directory.CreateDirectory(dir);
-        // The recent-projects list lives in the user's configuration folder: one per test here.
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(dir, "config"));
-        app = new ApplicationForm();
-        Program.app = app;
-        app.Show();
-    }
-
-    public void Dispose()
-    {
-        if (!app.IsDisposed)
-        {
-            // Nothing left to save: closing asks nothing.
-            Set(app, "m_bProjectDirSet", false);
-            app.Close();
-        }
-        Directory.Delete(dir, true);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
-    }
-
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-    }
-
-    static void Set(object o, string name, object value)
-    {
-        o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(o, value);
-    }
-
     static void Click(object o, string name)
     {
         object c = Get<object>(o, name);
@@ -66,48 +29,11 @@ public class ProjectJobsTests : IDisposable
         b.PerformClick();
     }
 
-    // Answers the program's file dialogs with a path, the generator and New Project with their
-    // defaults plus a name, and every message box with Yes.
-    static DialogResult Answer(Form f, string file, string name = "Inj", string location = null)
+    // Answers the program's file dialogs with a path and every message box with Yes.
+    static DialogResult Answer(Form f, string file)
     {
-        if (f is NewProject)
-        {
-            UiTestSupport.Find<TextBox>(f, "tbProjectName").Text = name;
-            UiTestSupport.Find<TextBox>(f, "tbProjectLocation").Text = location;
-            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = true;
-            UiTestSupport.Find<Button>(f, "btnCreate").PerformClick();
-            return DialogResult.None;
-        }
-        if (f is MicrocodeGenerationForm)
-        {
-            UiTestSupport.Find<Button>(f, "btnOK").PerformClick();
-            return DialogResult.None;
-        }
-        ComboBox fileName = AllControls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-        if (fileName != null)
-        {
-            fileName.Text = file;
-            AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-            return DialogResult.None;
-        }
-        return DialogResult.Yes;
-    }
-
-    static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
-    {
-        foreach (Control c in parent.Controls)
-        {
-            yield return c;
-            foreach (Control d in AllControls(c))
-                yield return d;
-        }
-    }
-
-    string NewProject(string name = "Inj")
-    {
-        using (new UiTestSupport(f => Answer(f, null, name, dir)))
-            Click(app, "newProjectToolStripMenuItem");
-        return Path.Combine(dir, name);
+        DialogResult r = FileAnswer(f, file);
+        return r == DialogResult.Cancel ? DialogResult.Yes : r;
     }
 
     [Fact]
@@ -133,7 +59,7 @@ public class ProjectJobsTests : IDisposable
     [Fact]
     public void NewProjectRefusesABlankName()
     {
-        using (UiTestSupport ui = new UiTestSupport(f => { if (f is NewProject) Answer(f, null, "", dir); return DialogResult.Cancel; }))
+        using (UiTestSupport ui = new UiTestSupport(f => { if (f is NewProject) AnswerNewProject(f, "", dir); return DialogResult.Cancel; }))
         {
             Click(app, "newProjectToolStripMenuItem");
             Assert.Contains(ui.Seen, s => s.Contains("The project name is blank"));

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MC33816DevStudio;
 
 // Keeps message boxes and dialogs from blocking a window test. While it lives, a timer on the
 // test's UI thread looks at every modal form that opens (it ticks inside the modal loop too),
@@ -75,5 +77,95 @@ public sealed class UiTestSupport : IDisposable
     {
         timer.Stop();
         timer.Dispose();
+    }
+}
+
+// A main window test (needs DISPLAY): a shown ApplicationForm and a temp folder of its own, with
+// the recent-projects list (kept in the user's configuration folder) in that folder.
+public abstract class WindowTest : IDisposable
+{
+    protected readonly string dir;
+    protected readonly ApplicationForm app;
+    readonly string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+    protected WindowTest()
+    {
+        dir = Path.Combine(Path.GetTempPath(), GetType().Name + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(dir, "config"));
+        app = new ApplicationForm();
+        Program.app = app;
+        app.Show();
+    }
+
+    public void Dispose()
+    {
+        if (!app.IsDisposed)
+        {
+            // Nothing left to save: closing asks nothing.
+            Set(app, "m_bProjectDirSet", false);
+            app.Close();
+        }
+        Directory.Delete(dir, true);
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+    }
+
+    public static T Get<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+    }
+
+    public static void Set(object o, string name, object value)
+    {
+        o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(o, value);
+    }
+
+    public static IEnumerable<Control> AllControls(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control d in AllControls(c))
+                yield return d;
+        }
+    }
+
+    // Answers a file dialog with a path, as a user types it and clicks Save or Open; Cancel for other forms.
+    public static DialogResult FileAnswer(Form f, string file)
+    {
+        ComboBox fileName = AllControls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        if (fileName == null)
+            return DialogResult.Cancel;
+        fileName.Text = file;
+        AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        return DialogResult.None;
+    }
+
+    // Answers New Project with a name and location plus generated source files, the microcode
+    // generator with its defaults, and any other box with Yes.
+    public static DialogResult AnswerNewProject(Form f, string name, string location)
+    {
+        if (f is NewProject)
+        {
+            UiTestSupport.Find<TextBox>(f, "tbProjectName").Text = name;
+            UiTestSupport.Find<TextBox>(f, "tbProjectLocation").Text = location;
+            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = true;
+            UiTestSupport.Find<Button>(f, "btnCreate").PerformClick();
+            return DialogResult.None;
+        }
+        if (f is MicrocodeGenerationForm)
+        {
+            UiTestSupport.Find<Button>(f, "btnOK").PerformClick();
+            return DialogResult.None;
+        }
+        return DialogResult.Yes;
+    }
+
+    // Creates a project with generated microcode in dir through File > New Project; returns its folder.
+    protected string NewProject(string name = "Inj")
+    {
+        using (new UiTestSupport(f => AnswerNewProject(f, name, dir)))
+            Get<ToolStripMenuItem>(app, "newProjectToolStripMenuItem").PerformClick();
+        return Path.Combine(dir, name);
     }
 }

@@ -41,7 +41,7 @@ namespace MC33816DevStudio
 
         #region Windows Form Designer generated code
 
-        private System.Windows.Forms.Label labelMessage;
+        protected System.Windows.Forms.Label labelMessage;
         private System.Windows.Forms.LinkLabel linkOutputFolder;
         private System.Windows.Forms.Button btnOK;
 
