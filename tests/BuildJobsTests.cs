@@ -222,7 +222,8 @@ public class BuildJobsTests : IDisposable
 
         // There is no Windows shell here to start the batch file with.
         Assert.Throws<TargetInvocationException>(() => Call("TraceBtn_Click", null, EventArgs.Empty));
-        typeof(ApplicationForm).GetField("myChild", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, null);
+        // A tracer that did not start leaves the tracer UI timer working.
+        Call("tracerUpdateTimer_Tick", null, EventArgs.Empty);
 
         string line = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "AsicTracer.bat")).Single(l => l.StartsWith("AsicTracer "));
         Assert.Contains("\"" + Path.Combine(dir, "MicrocodeCh1", "ch1.psc") + "\" /s " + Path.Combine("assembler", "config", "syntax.xml") + " /dev MC33816 ", line);

@@ -519,14 +519,17 @@ namespace MC33816DevStudio
             createBatchStr.WriteLine("cls");
 
             createBatchStr.Close();
-            myChild = new Process();
+            Process child = new Process();
 
-            myChild.StartInfo.FileName = batName;
-            myChild.StartInfo.UseShellExecute = true;
-            myChild.StartInfo.RedirectStandardError = false;
-            myChild.StartInfo.RedirectStandardInput = false;
-            myChild.StartInfo.RedirectStandardOutput = false;
-            myChild.Start();
+            child.StartInfo.FileName = batName;
+            child.StartInfo.UseShellExecute = true;
+            child.StartInfo.RedirectStandardError = false;
+            child.StartInfo.RedirectStandardInput = false;
+            child.StartInfo.RedirectStandardOutput = false;
+            child.Start();
+            // Only a started tracer is watched by the UI timer: HasExited throws for one that
+            // failed to start.
+            myChild = child;
 
         }
 
