@@ -8,7 +8,7 @@ namespace QualaVio
     /// Label for one register bit; the bit's state is held only in BackColor, so anything else that
     /// sets BackColor also changes the bit.
     /// </summary>
-    internal class CRegisterBitLabel : Label
+    public class CRegisterBitLabel : Label
     {
         public event EventHandler BitLabelClicked;
 

@@ -73,7 +73,7 @@ namespace MC33816DevStudio
             this.ch1CtrlRegSeq0 = new QualaVio.Psc16BitRegister();
             this.ch1FlashEnable = new QualaVio.Psc16BitRegister();
             this.label1 = new System.Windows.Forms.Label();
-            this.ch1_flash_enable_bit7 = new CRegisterBitLabel();
+            this.ch1_flash_enable_bit7 = new QualaVio.CRegisterBitLabel();
             this.tabChannel2Reg = new System.Windows.Forms.TabPage();
             this.btnLoadCh2Reg = new System.Windows.Forms.Button();
             this.btnSaveCh2Reg = new System.Windows.Forms.Button();
