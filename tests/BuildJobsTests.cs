@@ -218,6 +218,12 @@ public class BuildJobsTests : IDisposable
         w1.Value = "2";
         w2.SetCheck(true);
         w2.Value = "4";
+        OptionEntryTextHex x = Field<OptionEntryTextHex>("xOptionEntryTextHex");
+        x.SetCheck(true);
+        x.Value = "1F";
+        OptionEntryCombo ic = Field<OptionEntryCombo>("icOptionEntryCombo");
+        ic.SetCheck(true);
+        ic.SetSelectedText("continues");
         Call("UpdateTracerParameters");
 
         // There is no Windows shell here to start the batch file with.
@@ -228,7 +234,7 @@ public class BuildJobsTests : IDisposable
         string line = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "AsicTracer.bat")).Single(l => l.StartsWith("AsicTracer "));
         Assert.Contains("\"" + Path.Combine(dir, "MicrocodeCh1", "ch1.psc") + "\" /s " + Path.Combine("assembler", "config", "syntax.xml") + " /dev MC33816 ", line);
         Assert.Contains(" /t 0 /st 2 /e 0 ", line);
-        Assert.EndsWith(" /w1 2 /w2 4 ", line);
+        Assert.EndsWith(" /w1 2 /w2 4 /x 31 /ic continues ", line);
 
         // Its tracer line, run from the program folder with the board stand-in's capture: sync,
         // 0->1, 1->jr1=3, wait forked 3x, exit 1 (/w1 2), 2->3, exit 2 (/w2 4), 4->1, 1->3, stop.

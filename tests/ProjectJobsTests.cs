@@ -57,6 +57,36 @@ public class ProjectJobsTests : WindowTest
     }
 
     [Fact]
+    public void NewProjectWithChosenSourcesOpensThemAndReopens()
+    {
+        File.WriteAllText(Path.Combine(dir, "myc1.psc"), "mine1: jmpr mine1;\n");
+        File.WriteAllText(Path.Combine(dir, "myc2.psc"), "mine2: jmpr mine2;\n");
+        using (new UiTestSupport(f =>
+        {
+            if (!(f is NewProject))
+                return DialogResult.Yes;
+            UiTestSupport.Find<TextBox>(f, "tbProjectName").Text = "Own";
+            UiTestSupport.Find<TextBox>(f, "tbProjectLocation").Text = dir;
+            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = false;
+            UiTestSupport.Find<TextBox>(f, "tbCh1SourceFile").Text = Path.Combine(dir, "myc1.psc");
+            UiTestSupport.Find<TextBox>(f, "tbCh2SourceFile").Text = Path.Combine(dir, "myc2.psc");
+            UiTestSupport.Find<Button>(f, "btnCreate").PerformClick();
+            return DialogResult.None;
+        }))
+            Click(app, "newProjectToolStripMenuItem");
+
+        string project = Path.Combine(dir, "Own", "project.xml");
+        Assert.Contains(Path.Combine("MicrocodeCh2", "myc2.psc"), File.ReadAllText(project));
+        Assert.Contains("mine1:", app.microCodeTextBox1.Text);
+        Assert.Contains("mine2:", app.microCodeTextBox2.Text);
+        app.microCodeTextBox1.Text = "";
+        // Open Project, answering No to saving the emptied editor.
+        using (new UiTestSupport(f => FileAnswer(f, project) == DialogResult.None ? DialogResult.None : DialogResult.No))
+            Click(app, "openProjectToolStripMenuItem");
+        Assert.Contains("mine1:", app.microCodeTextBox1.Text);
+    }
+
+    [Fact]
     public void NewProjectRefusesABlankName()
     {
         using (UiTestSupport ui = new UiTestSupport(f => { if (f is NewProject) AnswerNewProject(f, "", dir); return DialogResult.Cancel; }))

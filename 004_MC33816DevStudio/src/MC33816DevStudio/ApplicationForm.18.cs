@@ -362,8 +362,7 @@ namespace MC33816DevStudio
 
 
         /// <summary>
-        /// The hex entry list drives the per-option loop in TraceBtn_Click; x is saved to XML but
-        /// is not in this list, so it is not passed to the tracer.
+        /// The hex entry list drives the per-option loop in TraceBtn_Click.
         /// </summary>
         private void InitTracerControlList()
         {
@@ -377,6 +376,7 @@ namespace MC33816DevStudio
             entryListTextHex.Add(w3OptionEntryTextHex);
             entryListTextHex.Add(w4OptionEntryTextHex);
             entryListTextHex.Add(w5OptionEntryTextHex);
+            entryListTextHex.Add(xOptionEntryTextHex);
             // Start update timer
             tracerUpdateTimer.Start();
         }
@@ -498,6 +498,8 @@ namespace MC33816DevStudio
                 argumentList.Add("/" + iOptionEntryCheck.OptName + " ");
             if (xoOptionEntryCheck.Checked)
                 argumentList.Add("/" + xoOptionEntryCheck.OptName + " ");
+            if (icOptionEntryCombo.Checked && icOptionEntryCombo.Valid)
+                argumentList.Add("/" + icOptionEntryCombo.OptName + " " + icOptionEntryCombo.Value + " ");
 
 
             // call AsicTracer with arguments

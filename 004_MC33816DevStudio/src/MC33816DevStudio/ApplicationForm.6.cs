@@ -818,8 +818,8 @@ namespace MC33816DevStudio
                 Preferences.Version = m_strProjectName;
                 Preferences.ProjectFileName = cstrCommonProjectFileName;
 
-                Preferences.MicroCodeFileSource[0] = Path.Combine(strProjectDir, cstrCh1SourceDir, cstrCh1SourceFile);
-                Preferences.MicroCodeFileSource[1] = Path.Combine(strProjectDir, cstrCh2SourceDir, cstrCh2SourceFile);
+                Preferences.MicroCodeFileSource[0] = Path.Combine(strProjectDir, cstrCh1SourceDir, m_strCh1SourceFile);
+                Preferences.MicroCodeFileSource[1] = Path.Combine(strProjectDir, cstrCh2SourceDir, m_strCh2SourceFile);
 
                 projectSettings.Save();
             }

@@ -304,6 +304,8 @@ namespace MC33816DevStudio
                 // overwrite each other.
                 File.Copy(tbCh1SourceFile.Text, Path.Combine (strCh1SourceCodePath, m_strCh1Filename), true);
                 File.Copy(tbCh2SourceFile.Text, Path.Combine (strCh2SourceCodePath, m_strCh2Filename), true);
+                appForm.m_strCh1SourceFile = m_strCh1Filename;
+                appForm.m_strCh2SourceFile = m_strCh2Filename;
             }
 
             //
