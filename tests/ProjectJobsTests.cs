@@ -61,18 +61,7 @@ public class ProjectJobsTests : WindowTest
     {
         File.WriteAllText(Path.Combine(dir, "myc1.psc"), "mine1: jmpr mine1;\n");
         File.WriteAllText(Path.Combine(dir, "myc2.psc"), "mine2: jmpr mine2;\n");
-        using (new UiTestSupport(f =>
-        {
-            if (!(f is NewProject))
-                return DialogResult.Yes;
-            UiTestSupport.Find<TextBox>(f, "tbProjectName").Text = "Own";
-            UiTestSupport.Find<TextBox>(f, "tbProjectLocation").Text = dir;
-            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = false;
-            UiTestSupport.Find<TextBox>(f, "tbCh1SourceFile").Text = Path.Combine(dir, "myc1.psc");
-            UiTestSupport.Find<TextBox>(f, "tbCh2SourceFile").Text = Path.Combine(dir, "myc2.psc");
-            UiTestSupport.Find<Button>(f, "btnCreate").PerformClick();
-            return DialogResult.None;
-        }))
+        using (new UiTestSupport(f => AnswerNewProject(f, "Own", dir, Path.Combine(dir, "myc1.psc"), Path.Combine(dir, "myc2.psc"))))
             Click(app, "newProjectToolStripMenuItem");
 
         string project = Path.Combine(dir, "Own", "project.xml");

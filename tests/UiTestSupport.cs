@@ -141,15 +141,20 @@ public abstract class WindowTest : IDisposable
         return DialogResult.None;
     }
 
-    // Answers New Project with a name and location plus generated source files, the microcode
-    // generator with its defaults, and any other box with Yes.
-    public static DialogResult AnswerNewProject(Form f, string name, string location)
+    // Answers New Project with a name and location plus generated source files (or the two chosen
+    // ones), the microcode generator with its defaults, and any other box with Yes.
+    public static DialogResult AnswerNewProject(Form f, string name, string location, string ch1 = null, string ch2 = null)
     {
         if (f is NewProject)
         {
             UiTestSupport.Find<TextBox>(f, "tbProjectName").Text = name;
             UiTestSupport.Find<TextBox>(f, "tbProjectLocation").Text = location;
-            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = true;
+            UiTestSupport.Find<CheckBox>(f, "chkbGenerateSourceFiles").Checked = ch1 == null;
+            if (ch1 != null)
+            {
+                UiTestSupport.Find<TextBox>(f, "tbCh1SourceFile").Text = ch1;
+                UiTestSupport.Find<TextBox>(f, "tbCh2SourceFile").Text = ch2;
+            }
             UiTestSupport.Find<Button>(f, "btnCreate").PerformClick();
             return DialogResult.None;
         }
