@@ -47,7 +47,7 @@ namespace AsicSimSuite.AsicAsm
             this.argumentSyntax = null;
             
             // Consumes the reader up to the closing Parameter element, so the caller resumes after
-            // this argument; a truncated file makes Read return false without leaving the loop.
+            // this argument; a file that ends before it makes Read throw an XmlException.
             while (true)
             {
                 reader.Read();
@@ -57,14 +57,17 @@ namespace AsicSimSuite.AsicAsm
                     switch (reader.LocalName)
                     {
                         case "Syntax":
-                            // Skips to the first text node, so the help text is taken even if
+                            // Skips to the first text or CDATA node, so the help text is taken even if
                             // whitespace or comments come between.
+                            if (reader.IsEmptyElement)
+                                break;
                             do
                             {
                                 reader.Read();
-                            } while (reader.NodeType != XmlNodeType.Text);
+                            } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
 
-                            this.argumentSyntax = reader.Value;
+                            if (reader.NodeType != XmlNodeType.EndElement)
+                                this.argumentSyntax = reader.Value;
                             break;
                     }
                 }

@@ -40,11 +40,14 @@ namespace AsicSimSuite.AsicAsm
                     {
                         case "Syntax":
                             // Store Syntax by loop in case comments
+                            if (reader.IsEmptyElement)
+                                break;
                             do
                             {
                                 reader.Read();
-                            } while (reader.NodeType != XmlNodeType.Text);
-                            argumentSyntax = reader.Value;
+                            } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
+                            if (reader.NodeType != XmlNodeType.EndElement)
+                                argumentSyntax = reader.Value;
                             break;
                         case "StringCombination":
                             ReadStringCombination(reader, numberStringRead);
@@ -76,14 +79,15 @@ namespace AsicSimSuite.AsicAsm
             do
             {
                 reader.Read();
-                if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Syntax")
+                if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Syntax" && !reader.IsEmptyElement)
                 {
                     // Store Syntax by loop in case comments
                     do
                     {
                         reader.Read();
-                    } while (reader.NodeType != XmlNodeType.Text);
-                    stringSyntax[numberStringRead] = reader.Value;
+                    } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
+                    if (reader.NodeType != XmlNodeType.EndElement)
+                        stringSyntax[numberStringRead] = reader.Value;
                 }
             } while (reader.NodeType != XmlNodeType.EndElement || reader.LocalName != "StringCombination");
         }
