@@ -381,10 +381,12 @@ namespace AsicSimSuite.AsicAsm {
             // Starts a new output and line count on every call, so Run can be repeated.
             this.sourceOutput = new List<string>();
             this.currentCompilationLine = 0;
+            this.numberOfLineCompiled = 0;
 
             foreach (string line in code) {
                 this.sourceOutput.Add(this.DecompileLine(line));
                 this.currentCompilationLine++;
+                this.numberOfLineCompiled++;
             }
         }
         #endregion
