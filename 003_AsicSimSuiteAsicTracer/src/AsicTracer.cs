@@ -509,7 +509,13 @@ namespace AsicSimSuite.AsicTracer {
                     Environment.Exit(PartialDecoding);
                 }
             } else {
-                DecodeAndWrite();
+                try {
+                    DecodeAndWrite();
+                } catch (Exception e) {
+                    Log(e.Message);
+                    DumpLog();
+                    Environment.Exit(PartialDecoding);
+                }
             }            
         }
         
@@ -829,15 +835,11 @@ namespace AsicSimSuite.AsicTracer {
 
         /// <summary>
         /// Splits on double quotes and then, outside quotes, on spaces. Segments alternate between
-        /// quoted and unquoted, starting from whether the text opens with a quote. The input must
-        /// contain at least one non-blank character, because its first character is read.
+        /// unquoted and quoted, starting with an unquoted one that is empty when the text opens
+        /// with a quote.
         /// </summary>
         public static List<string> SplitArgs(string arguments) {
             bool paramAllowed = false;
-            string leftArgs = arguments.TrimStart();
-            if (leftArgs[0] == '\"') {
-                paramAllowed = true;
-            }
 
             List<string> argsList = new List<string>();
             string[] strList = arguments.Trim().Split(new char[] {'\"'});
