@@ -1135,10 +1135,11 @@ namespace AsicSimSuite.AsicSimulator
                 writer.WriteEndElement();
             }
 
-            foreach (RegisterAreaPreferences ra in RegisterPreferences)
-            {
-                WriteRegisterAreaPreferences(ra, writer);
-            }
+            if (RegisterPreferences != null)
+                foreach (RegisterAreaPreferences ra in RegisterPreferences)
+                {
+                    WriteRegisterAreaPreferences(ra, writer);
+                }
         }
         private void WriteRegisterAreaPreferences(RegisterAreaPreferences registerArea, XmlTextWriter writer)
         {
@@ -1217,9 +1218,10 @@ namespace AsicSimSuite.AsicSimulator
             bool isAbsolute = Path.IsPathRooted(fileName);
             if (isAbsolute)
             {
-                if (fileName.StartsWith(homeDirectory))
+                string homePrefix = homeDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()) ? homeDirectory : homeDirectory + Path.DirectorySeparatorChar;
+                if (homeDirectory.Length > 0 && fileName.StartsWith(homePrefix))
                 {
-                    fileName = fileName.Remove(0, homeDirectory.Length + 1);
+                    fileName = fileName.Remove(0, homePrefix.Length);
                 }
             }
             return fileName;
