@@ -158,8 +158,8 @@ namespace AsicSimSuite.AsicTracer
                 }
                 else
                 {
-                    // This reverts to the last accepted value. Only in Hex format is the box
-                    // rewritten, because UpdateGui does nothing for Source.
+                    // This reverts to the last accepted value and rewrites the box in either
+                    // format.
                     this.RestoreOldContent();
                 }
                 // Closing is raised after success or failure alike.
@@ -223,6 +223,10 @@ namespace AsicSimSuite.AsicTracer
                 // Pads to at least four upper-case digits without truncating: 31 becomes "001F"
                 // and -1 becomes "FFFFFFFF".
                 this.optTextBox.Text = ((int)this.content).ToString("X4");
+            }
+            else
+            {
+                this.optTextBox.Text = ((int)this.content).ToString();
             }
         }
 
