@@ -292,7 +292,7 @@ namespace MC33816DevStudio
 			double Vgs = 0.25; //this comes from the datasheet (specification of the dac)
 			double DAC_one = 0.00977; //this comes from the datasheet (specification of the dac)
 
-			if (textBox_Rshunt.Text !=string.Empty && combo_current_gain.SelectedIndex != -1 && textBox_curr_thresh.Text != string.Empty && IsNumeric(textBox_curr_thresh.Text))
+			if (textBox_Rshunt.Text !=string.Empty && IsNumeric(textBox_Rshunt.Text) && combo_current_gain.SelectedIndex != -1 && textBox_curr_thresh.Text != string.Empty && IsNumeric(textBox_curr_thresh.Text))
 			{
 				double R_current_shunt = Convert.ToDouble(textBox_Rshunt.Text, CultureInfo.InvariantCulture);
 				double I_current_threshold = Convert.ToDouble(textBox_curr_thresh.Text, CultureInfo.InvariantCulture);
@@ -306,9 +306,9 @@ namespace MC33816DevStudio
 				textBox_curr_dac.Text = Convert.ToString(Math.Round(dac_value, 0), CultureInfo.InvariantCulture);
 				textBox_curr_dac_hex.Text = Transformation.DecToHex(textBox_curr_dac.Text);
 
-				// Convert.ToInt16 accepts codes up to 32767; a larger rounded code throws here
-				// instead of reaching the limit message.
-				if (textBox_curr_dac.Text != string.Empty && Convert.ToInt16(textBox_curr_dac.Text, CultureInfo.InvariantCulture) > 255)
+				// The rounded code is compared as a double, so any code above 255 reaches the
+				// limit message.
+				if (textBox_curr_dac.Text != string.Empty && Convert.ToDouble(textBox_curr_dac.Text, CultureInfo.InvariantCulture) > 255)
 				{
 					StatusLabel.BackColor = colorError;
 					StatusLabel.Text = "Max value for DAC is 255 (0xFF). Reduce current or gain value.";
@@ -327,6 +327,12 @@ namespace MC33816DevStudio
 				{
 					StatusLabel.BackColor = colorError;
 					StatusLabel.Text = "Enter Rshunt value!";
+					return false;
+				}
+				else if (!IsNumeric(textBox_Rshunt.Text))
+				{
+					StatusLabel.BackColor = colorError;
+					StatusLabel.Text = "Enter a numeric Rshunt value!";
 					return false;
 				}
 				else if (textBox_curr_thresh.Text == string.Empty)
@@ -390,7 +396,7 @@ namespace MC33816DevStudio
 
 				text_DAC_oc.Text = Convert.ToString(Math.Round(dac_value, 0), CultureInfo.InvariantCulture);
 				text_DAC_oc_hex.Text = Transformation.DecToHex(text_DAC_oc.Text);
-				if (text_DAC_oc.Text != string.Empty && Convert.ToInt16(text_DAC_oc.Text, CultureInfo.InvariantCulture) > 15)
+				if (text_DAC_oc.Text != string.Empty && Convert.ToDouble(text_DAC_oc.Text, CultureInfo.InvariantCulture) > 15)
 				{	StatusLabel.BackColor = colorError;
 					StatusLabel.Text = ("Max value for DAC is 15. Reduce current or gain value.");
 					return false;
@@ -603,7 +609,7 @@ namespace MC33816DevStudio
 			else
 				maxdacval = 248;
 
-			if (text_DAC_vboost.Text != string.Empty && Convert.ToDouble(text_DAC_vboost.Text, CultureInfo.InvariantCulture) <= maxdacval)
+			if (text_DAC_vboost.Text != string.Empty && IsNumeric(text_DAC_vboost.Text) && Convert.ToDouble(text_DAC_vboost.Text, CultureInfo.InvariantCulture) <= maxdacval)
 			{
 				double temp_boost_dac = Convert.ToDouble(text_DAC_vboost.Text, CultureInfo.InvariantCulture);
 				double Vstep = 0.3125;
@@ -628,6 +634,12 @@ namespace MC33816DevStudio
 				{
 					StatusLabel.BackColor = colorError;
 					StatusLabel.Text = "Enter DAC value!";
+					return false;
+				}
+				else if (!IsNumeric(text_DAC_vboost.Text))
+				{
+					StatusLabel.BackColor = colorError;
+					StatusLabel.Text = "Enter a numeric DAC value!";
 					return false;
 				}
 				else if (Convert.ToDouble(text_DAC_vboost.Text, CultureInfo.InvariantCulture) > maxdacval)
