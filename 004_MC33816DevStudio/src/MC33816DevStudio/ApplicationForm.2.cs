@@ -366,9 +366,8 @@ namespace MC33816DevStudio
                 headerFileWriter.WriteLine("#define READ  true");
                 headerFileWriter.WriteLine("#define WRITE false");
                 headerFileWriter.WriteLine("");
-                // This line is a definition rather than an extern, unlike the lines below it.
-                // Every C file that includes lpspi.h gets its own tentative definition of SPIread.
-                headerFileWriter.WriteLine("unsigned short SPIread;");
+                // SPIread is declared here like the lines below it and defined once in lpspi.c.
+                headerFileWriter.WriteLine("extern unsigned short SPIread;");
                 headerFileWriter.WriteLine("extern bool flag_spi;");
                 headerFileWriter.WriteLine("extern unsigned char masterDataSend[2];");
                 headerFileWriter.WriteLine("extern unsigned char masterDataReceive[2];");
@@ -401,6 +400,7 @@ namespace MC33816DevStudio
                 codeFileWriter.WriteLine("// SPI transmit and receive buffers");
                 codeFileWriter.WriteLine("unsigned char masterDataSend[2];");
                 codeFileWriter.WriteLine("unsigned char masterDataReceive[2];");
+                codeFileWriter.WriteLine("unsigned short SPIread;");
                 codeFileWriter.WriteLine("");
                 codeFileWriter.WriteLine("");
                 codeFileWriter.WriteLine("///////////////////////////////////////////////////////////////////////////////////////////////////////////");
