@@ -60,9 +60,8 @@ namespace MC33816DevStudio
 
                     // Every element before Channel2 is treated as a Channel1 label. The loop ends
                     // when it reaches either the start or the end tag of Channel2. If the file has
-                    // no Channel2 element, reader.Name becomes empty at end of file and this loop
-                    // never ends.
-                    while (reader.Name != "Channel2")
+                    // no Channel2 element, the loop ends at end of file.
+                    while (reader.Name != "Channel2" && !reader.EOF)
                     {
                         switch (reader.Name)
                         {
@@ -688,10 +687,9 @@ namespace MC33816DevStudio
 
             // The common format has no project name, so the version string is used as the title.
             m_strProjectName = m_strVersion;
-            // These are joined with + rather than Path.Combine, so the directory needs a trailing
-            // separator for the path to be correct.
-            microCodeTextBox1.OpenFile(m_strCh1SourcePath + m_strCh1SourceFile, Encoding.ASCII);
-            microCodeTextBox2.OpenFile(m_strCh2SourcePath + m_strCh2SourceFile, Encoding.ASCII);
+            // These are joined with Path.Combine, so the directory needs no trailing separator.
+            microCodeTextBox1.OpenFile(Path.Combine(m_strCh1SourcePath, m_strCh1SourceFile), Encoding.ASCII);
+            microCodeTextBox2.OpenFile(Path.Combine(m_strCh2SourcePath, m_strCh2SourceFile), Encoding.ASCII);
             bNotSaved[0] = false;
             bNotSaved[1] = false;
 
