@@ -501,12 +501,29 @@ namespace MC33816DevStudio
                 return;
             }
 
+            if (CalculateTimerValue(Convert.ToDouble(this.Tmax.Value * 1000)) > 65535)
+            {
+                MessageBox.Show("Tmax is too long to fit the 16-bit timer count");
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+
             // Only this call can still change m_Gain, because the lock is set right after it. If
             // Iboost needs more than 255 counts at gain 8.68, m_Gain drops to 5.79 here. The Ipeak
             // and Ihold calls then read the new m_Gain, so all three thresholds share one gain.
             // With shunt 0.015 the switch happens above about 17.2 A: 17.2 * 8.68 * 0.015 + 0.25 =
             // 2.49 V, and 2.49 / 0.00977 = 255.
+            double gain = this.m_Gain;
             this.IBoostDramValue = CalculateCurrentSenseDacValue((double)this.Iboost.Value, this.m_Gain);
+            if (this.IBoostDramValue > 255)
+            {
+                MessageBox.Show("IBoost is too high for the 8-bit current DAC threshold");
+                // The conversion may have lowered the gain; a corrected Iboost starts again from
+                // the gain the dialog had.
+                this.m_Gain = gain;
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             // Locking must come after the Iboost conversion and before the others. Otherwise a
             // large Ipeak could change the gain after Iboost was already converted with the old
             // one. It also keeps the boost converter conversions below from touching m_Gain.
