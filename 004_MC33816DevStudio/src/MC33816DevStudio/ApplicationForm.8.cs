@@ -236,8 +236,16 @@ namespace MC33816DevStudio
                 commentStart = line.IndexOf("/*");
                 if (commentStart != -1)     // Block Comment Start on this line
                 {
-                    tmpLine = line.Substring(0, commentStart);
-                    commentInProgress = true;
+                    int commentEnd = line.IndexOf("*/", commentStart + 2);
+                    if (commentEnd != -1)   // Block comment ends on this line too
+                    {
+                        tmpLine = line.Substring(0, commentStart) + " " + UnComment(line.Substring(commentEnd + 2), ref commentInProgress);
+                    }
+                    else
+                    {
+                        tmpLine = line.Substring(0, commentStart);
+                        commentInProgress = true;
+                    }
                 }
                 else
                 {

@@ -123,8 +123,13 @@ namespace MC33816DevStudio {
             } else {
                 index = line.IndexOf( "/*" );
                 if ( index != -1 ) {
-                    uncommented = line.Substring( 0, index );
-                    commentInProgress = true;
+                    int end = line.IndexOf( "*/", index + 2 );
+                    if ( end != -1 ) {
+                        uncommented = line.Substring( 0, index ) + " " + UnComment( line.Substring( end + 2 ), ref commentInProgress );
+                    } else {
+                        uncommented = line.Substring( 0, index );
+                        commentInProgress = true;
+                    }
                 } else {
                     uncommented = line;
                 }
