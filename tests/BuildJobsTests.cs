@@ -96,6 +96,12 @@ public class BuildJobsTests : IDisposable
         Assert.Equal("0000000000000101", Field<Psc16BitRegister>("ch1Seq1EntryPoint").GetRegisterValue());
         Assert.Equal("0000000000000001", Field<Psc16BitRegister>("ch2Seq1EntryPoint").GetRegisterValue());
         Assert.Equal("0000000000000101", File.ReadAllLines(Path.Combine(dir, "registers", "ch1_config_reg.bin"))[11]);
+
+        // A labels file without Channel2 still sets channel 1.
+        File.WriteAllText(Path.Combine(dir, "labels.xml"), "<Labels><Channel1><uc1_Entrypoint>init1</uc1_Entrypoint></Channel1></Labels>");
+        Field<Psc16BitRegister>("ch1Seq1EntryPoint").SetRegisterValue("0000000000000000");
+        Call("btnBuild_Click", Field<Button>("btnBuild"), EventArgs.Empty);
+        Assert.Equal("0000000000000101", Field<Psc16BitRegister>("ch1Seq1EntryPoint").GetRegisterValue());
     }
 
     [Fact]

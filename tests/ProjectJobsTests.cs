@@ -39,7 +39,29 @@ public class ProjectJobsTests : WindowTest
     [Fact]
     public void NewProjectWithGeneratedMicrocodeCreatesAndOpensIt()
     {
-        string p = NewProject();
+        // The generator first refuses an Iboost of 30 A (292 counts even at the lower gain) and a
+        // Tmax of 11 ms (66000 counts), values its boxes take but the DRAM words cannot hold.
+        using (UiTestSupport ui = new UiTestSupport(f =>
+        {
+            if (f is MicrocodeGenerationForm)
+            {
+                NumericUpDown iboost = UiTestSupport.Find<NumericUpDown>(f, "Iboost"), tmax = UiTestSupport.Find<NumericUpDown>(f, "Tmax");
+                iboost.Value = 30;
+                UiTestSupport.Find<Button>(f, "btnOK").PerformClick();
+                iboost.Value = 14;
+                tmax.Value = 11;
+                UiTestSupport.Find<Button>(f, "btnOK").PerformClick();
+                tmax.Value = 10;
+            }
+            return AnswerNewProject(f, "Inj", dir);
+        }))
+        {
+            Click(app, "newProjectToolStripMenuItem");
+            Assert.Contains(ui.Seen, s => s.Contains("IBoost is too high"));
+            Assert.Contains(ui.Seen, s => s.Contains("Tmax is too long"));
+        }
+        string p = Path.Combine(dir, "Inj");
+        Assert.Contains("stgn gain8.68 sssc;", File.ReadAllText(Path.Combine(p, "MicrocodeCh1", "ch1.psc")));
 
         Assert.True(File.Exists(Path.Combine(p, "project.xml")));
         Assert.True(File.Exists(Path.Combine(p, "labels.xml")));
@@ -174,6 +196,14 @@ public class ProjectJobsTests : WindowTest
                 Click(app, g[2]);
             Assert.Equal("0000000000000101", reg.GetRegisterValue());
         }
+
+        // A comment opened and closed on one line leaves the values after it.
+        string hex = Path.Combine(p, "registers", "main_config_reg.hex");
+        File.WriteAllText(hex, "/* edited */ " + File.ReadAllText(hex));
+        Get<Psc16BitRegister>(app, "mainSpiConfig").SetRegisterValue("0000000000000000");
+        using (new UiTestSupport(f => Answer(f, hex)))
+            Click(app, "btnLoadMainReg");
+        Assert.Equal("0000000000000101", Get<Psc16BitRegister>(app, "mainSpiConfig").GetRegisterValue());
     }
 
     [Fact]
@@ -193,6 +223,14 @@ public class ProjectJobsTests : WindowTest
             Press((Button)d1.Controls["btnLoadDram"]);
         Assert.Equal("1234", d1.getBinControlValueByLine(10).GetHex());
         Assert.Equal("Tmine", d1.getLabelByLine(10));
+
+        // A comment opened and closed on one line leaves the words after it.
+        string bin = Path.Combine(p, "registers", "dram1.bin");
+        File.WriteAllText(bin, "/* edited */ " + File.ReadAllText(bin));
+        UiTestSupport.Find<TextBox>(d1.getBinControlValueByLine(10), "textHex").Text = "0000";
+        using (new UiTestSupport(f => Answer(f, bin)))
+            Press((Button)d1.Controls["btnLoadDram"]);
+        Assert.Equal("1234", d1.getBinControlValueByLine(10).GetHex());
     }
 
     [Fact]

@@ -127,6 +127,10 @@ public class TracerTests : IDisposable
         Assert.StartsWith("5 X 1", Out("codes.dat"));
         Assert.Contains("Index  2 time 0.33us upc    3 mul 4 loop", Out("prog.trace.res"));
         Assert.Contains("Decoding operation complete", Out("trace.log"));
+
+        // A stream file that is not there ends the replay as a partial decode, with the reason logged.
+        Assert.Equal(2, Run(out output, "prog.trace.dat", "/r", "missing.dat", "/t", "0", "/st", "2", "/rd", "out", "/nodate"));
+        Assert.Contains("missing.dat", Out("trace.log"));
     }
 
     [Fact]
