@@ -6,7 +6,7 @@ using MC33816DevStudio;
 using QualaVio;
 using Xunit;
 
-// The main window's project jobs (issue 7) through its own menus, buttons and handlers, as a user
+// The main window's project jobs through its own menus, buttons and handlers, as a user
 // runs them (needs DISPLAY). Dialogs are answered by UiTestSupport; the templates that New
 // Project copies come from beside the program's assemblies.
 public class ProjectJobsTests : WindowTest
