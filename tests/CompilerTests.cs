@@ -8,7 +8,7 @@ using AsicSimSuite.AsicAsm;
 using AsicSimSuite.TraceLogic;
 using Xunit;
 
-// The microcode compiler (002 AsicCompiler.Main with the 001 assembler), called in-process as the tracer does.
+// The microcode compiler (AsicCompiler.Main with the AsicSimSuite.AsicAsm assembler), called in-process as the tracer does.
 public class CompilerTests : IDisposable
 {
     const string Program =
@@ -40,9 +40,9 @@ public class CompilerTests : IDisposable
     static string FindDataDir()
     {
         string d = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(d, "002_AsicSimSuiteAsicCompiler")))
+        while (!Directory.Exists(Path.Combine(d, "AsicSimSuite.AsicCompiler")))
             d = Path.GetDirectoryName(d);
-        return Path.Combine(d, "002_AsicSimSuiteAsicCompiler", "data");
+        return Path.Combine(d, "AsicSimSuite.AsicCompiler", "data");
     }
 
     string Source(string name, string text)

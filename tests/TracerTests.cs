@@ -7,8 +7,8 @@ using System.Text;
 using AsicSimSuite.TraceLogic;
 using Xunit;
 
-// The tracer program (003 AsicTracer.exe, started as a process: it ends with Environment.Exit) and the
-// stream and decode rules of the trace library (006) it rests on.
+// The tracer program (AsicTracer.exe, started as a process: it ends with Environment.Exit) and the
+// stream and decode rules of the trace library (AsicSimSuite.TraceLogic) it rests on.
 public class TracerTests : IDisposable
 {
     // A mixed-case folder: the tracer must keep the case of the paths it is given.
@@ -36,7 +36,7 @@ public class TracerTests : IDisposable
     static string FindRoot()
     {
         string d = testBin;
-        while (!Directory.Exists(Path.Combine(d, "003_AsicSimSuiteAsicTracer")))
+        while (!Directory.Exists(Path.Combine(d, "AsicSimSuite.AsicTracer")))
             d = Path.GetDirectoryName(d);
         return d;
     }
@@ -80,7 +80,7 @@ public class TracerTests : IDisposable
 
     int Run(out string output, Dictionary<string, string> environment, params string[] args)
     {
-        string exe = Path.Combine(root, "003_AsicSimSuiteAsicTracer", "bin",
+        string exe = Path.Combine(root, "AsicSimSuite.AsicTracer", "bin",
             Path.GetFileName(Path.GetDirectoryName(testBin)), "net48", "AsicTracer.exe");
         bool unix = Environment.OSVersion.Platform == PlatformID.Unix;
         ProcessStartInfo info = new ProcessStartInfo(unix ? "mono" : exe,
@@ -136,7 +136,7 @@ public class TracerTests : IDisposable
     [Fact]
     public void CompileFirstPassesTheSymbolAndReadsTheMetadataBesideABareSourceName()
     {
-        File.Copy(Path.Combine(root, "002_AsicSimSuiteAsicCompiler", "data", "syntax.xml"), Path.Combine(dir, "syntax.xml"));
+        File.Copy(Path.Combine(root, "AsicSimSuite.AsicCompiler", "data", "syntax.xml"), Path.Combine(dir, "syntax.xml"));
         // Without the symbol line 4 is missing and the decode stops there.
         Write("src.psc", "start:  ldjr1 loop;\nagain:  jmpf jr1;\n        stoc on sssc;\nloop:   wait row12;\n#ifdef back\n        jmpr again;\n#endif\n");
         Write("stream.dat", Stream);
