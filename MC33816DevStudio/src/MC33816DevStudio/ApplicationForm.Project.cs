@@ -711,7 +711,7 @@ namespace MC33816DevStudio
             string[] commonDirs = { "Actuator", "Feedbacks", "Logic_Wave", "Simulator", "Stimulus", cstrCh1SourceDir, cstrCh2SourceDir, "archive" };
 
             // First create needed directories
-            for (int dir = 0; dir < 8; dir++)
+            for (int dir = 0; dir < commonDirs.Length; dir++)
             {
                 if (Directory.Exists(Path.Combine(m_strProjectPath, commonDirs[dir])) == false)
                     Directory.CreateDirectory(Path.Combine(m_strProjectPath, commonDirs[dir]));

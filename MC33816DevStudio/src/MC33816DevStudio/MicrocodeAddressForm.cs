@@ -8,7 +8,7 @@ namespace MC33816DevStudio
     /// <summary>
     /// Tools > Set Microcode Address Labels: edits labels.xml in the project folder. For each
     /// channel and microcore it names the labels of the entry point and of the software interrupt,
-    /// driver disabled and diagnostic routines; the Build job turns their addresses into the
+    /// driver disabled and diagnostic routines; Build turns their addresses into the
     /// entry-point and routine registers (ReadAndSetEntryPoints).
     /// </summary>
     public class MicrocodeAddressForm : Form

@@ -221,9 +221,7 @@ namespace MC33816DevStudio
                                 "MicrocodeCh2"
                             };
 
-                            // The bound 9 must equal strDirs.Length. A folder added to the array
-                            // without raising this bound is never created.
-                            for(int i =0; i < 9; i++)
+                            for(int i =0; i < strDirs.Length; i++)
                             {
                                 if (!Directory.Exists(Path.Combine(m_strProjectPath, strDirs[i])))
                                     Directory.CreateDirectory(Path.Combine(m_strProjectPath, strDirs[i]));
