@@ -206,61 +206,6 @@ namespace MC33816DevStudio
             }
         }
 
-        private static string UnComment(string line, ref bool commentInProgress)
-        {
-            int commentStart;
-            string tmpLine;
-
-            if (commentInProgress)
-            {
-                commentStart = line.IndexOf("*/");
-                if (commentStart == -1)     // Block comment goes further than end of line
-                {
-                    tmpLine = String.Empty;
-                }
-                else
-                {
-                    if (line.Length >= commentStart + 2) // In-line comment finished
-                    {
-                        tmpLine = line.Substring(commentStart + 2);
-                    }
-                    else
-                    {
-                        tmpLine = String.Empty;
-                    }
-                    commentInProgress = false;
-                }
-            }
-            else
-            {
-                commentStart = line.IndexOf("/*");
-                if (commentStart != -1)     // Block Comment Start on this line
-                {
-                    int commentEnd = line.IndexOf("*/", commentStart + 2);
-                    if (commentEnd != -1)   // Block comment ends on this line too
-                    {
-                        tmpLine = line.Substring(0, commentStart) + " " + UnComment(line.Substring(commentEnd + 2), ref commentInProgress);
-                    }
-                    else
-                    {
-                        tmpLine = line.Substring(0, commentStart);
-                        commentInProgress = true;
-                    }
-                }
-                else
-                {
-                    tmpLine = line;
-                }
-            }
-
-            commentStart = tmpLine.IndexOf("//");
-            if (commentStart == -1)
-            {
-                return tmpLine;
-            }
-            return tmpLine.Substring(0, commentStart);
-        }
-
         public String[] ParseFile(IOFormat format, StreamReader reader)
         {
             bool commentInProgress = false;
@@ -273,7 +218,7 @@ namespace MC33816DevStudio
             {
                 // The block-comment state is carried between lines through commentInProgress, so
                 // lines must be read in file order and the same flag used for the whole file.
-                line = UnComment(reader.ReadLine(), ref commentInProgress);
+                line = RegFile.UnComment(reader.ReadLine(), ref commentInProgress);
                 splitLine = regEx.Split(line);
 
                 switch (format)

@@ -104,7 +104,7 @@ namespace MC33816DevStudio {
             }
         }
 
-        private static string UnComment( string line, ref bool commentInProgress ) {
+        internal static string UnComment( string line, ref bool commentInProgress ) {
             int index;
             string uncommented;
 
