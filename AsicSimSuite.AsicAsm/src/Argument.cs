@@ -57,17 +57,7 @@ namespace AsicSimSuite.AsicAsm
                     switch (reader.LocalName)
                     {
                         case "Syntax":
-                            // Skips to the first text or CDATA node, so the help text is taken even if
-                            // whitespace or comments come between.
-                            if (reader.IsEmptyElement)
-                                break;
-                            do
-                            {
-                                reader.Read();
-                            } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
-
-                            if (reader.NodeType != XmlNodeType.EndElement)
-                                this.argumentSyntax = reader.Value;
+                            this.argumentSyntax = ReadSyntax(reader) ?? this.argumentSyntax;
                             break;
                     }
                 }
@@ -75,6 +65,22 @@ namespace AsicSimSuite.AsicAsm
                 if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == "Parameter")
                     return true;
             }
+        }
+        /// <summary>
+        /// Reads the help text of the Syntax element the reader is on. It skips to the first text
+        /// or CDATA node, so the help text is taken even if whitespace or comments come between,
+        /// and stops at the element's end; an empty element or one without text gives null.
+        /// </summary>
+        protected static string ReadSyntax(XmlTextReader reader)
+        {
+            if (reader.IsEmptyElement)
+                return null;
+            do
+            {
+                reader.Read();
+            } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
+
+            return reader.NodeType == XmlNodeType.EndElement ? null : reader.Value;
         }
         /// <summary>
         /// Check if the hargument is visible or not

@@ -39,15 +39,7 @@ namespace AsicSimSuite.AsicAsm
                     switch (reader.LocalName)
                     {
                         case "Syntax":
-                            // Store Syntax by loop in case comments
-                            if (reader.IsEmptyElement)
-                                break;
-                            do
-                            {
-                                reader.Read();
-                            } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
-                            if (reader.NodeType != XmlNodeType.EndElement)
-                                argumentSyntax = reader.Value;
+                            argumentSyntax = ReadSyntax(reader) ?? argumentSyntax;
                             break;
                         case "StringCombination":
                             ReadStringCombination(reader, numberStringRead);
@@ -79,15 +71,9 @@ namespace AsicSimSuite.AsicAsm
             do
             {
                 reader.Read();
-                if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Syntax" && !reader.IsEmptyElement)
+                if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Syntax")
                 {
-                    // Store Syntax by loop in case comments
-                    do
-                    {
-                        reader.Read();
-                    } while (reader.NodeType != XmlNodeType.Text && reader.NodeType != XmlNodeType.CDATA && reader.NodeType != XmlNodeType.EndElement);
-                    if (reader.NodeType != XmlNodeType.EndElement)
-                        stringSyntax[numberStringRead] = reader.Value;
+                    stringSyntax[numberStringRead] = ReadSyntax(reader) ?? stringSyntax[numberStringRead];
                 }
             } while (reader.NodeType != XmlNodeType.EndElement || reader.LocalName != "StringCombination");
         }
