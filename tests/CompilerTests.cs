@@ -199,6 +199,8 @@ public class CompilerTests : IDisposable
             Assert.Equal(1, Compile(out output, src, "/s", other, "/spi", "12.5"));
             Assert.Contains("Maximum is 4, actual is 5", output);
             Assert.Contains("Syntax file version 1.0", output);
+            // 7 MHz falls in the band up to 10 MHz, whose limit is 6.
+            Assert.Equal(0, Compile(src, "/s", other, "/spi", "7"));
         }
         finally
         {

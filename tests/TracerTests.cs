@@ -230,6 +230,9 @@ public class TracerTests : IDisposable
         Assert.Equal(TracerCompression.Sequence, codes.Compression);
         Assert.Equal("5 5 5 5 5 5 10 10 5 10 10 10 12", string.Join(" ", Codes(codes)));
         Assert.True(codes.StopCodeReceived);
+        // 80 and bit 1: a bit string holding only the sync bit leaves no code in codes.dat.
+        codes = new DebugCodesStream(Write("sync.dat", "_21 081"), 15, true, Path.Combine(dir, "sync_"));
+        Assert.Equal("", File.ReadAllText(Path.Combine(dir, "sync_codes.dat")));
     }
 
     [Fact]

@@ -1386,19 +1386,20 @@ namespace AsicSimSuite.AsicCompiler
 			}
 
 		/// <summary>
-		/// Picks the smallest Output among the rows whose Input is strictly above spiFreq. With
-		/// rows (10,6), (20,4) and (30,2) and spiFreq 12, rows 20 and 30 qualify and the result is
-		/// 2. A frequency equal to a row's Input does not match that row.
+		/// Picks the Output of the band spiFreq falls in: the row with the smallest Input strictly
+		/// above spiFreq. With rows (10,6), (20,4) and (30,2) and spiFreq 12, rows 20 and 30
+		/// qualify and the result is 4. A frequency equal to a row's Input does not match that row.
 		/// </summary>
 		private static UInt32 TranslateSpiFreqToDramLimit(List<Duple<Single, UInt32>> spiFreqToDramLimit, Single spiFreq)
 			{
-			// Start at the maximum so any matching row lowers the result.
+			// Start at the maximum so any matching row replaces the result.
 			UInt32 result = uint.MaxValue;
+			Single bandInput = Single.MaxValue;
 
 			foreach (Duple<Single, UInt32> pair in spiFreqToDramLimit)
 				{
-				if (spiFreq < pair.Input && pair.Output < result)
-					{ result = pair.Output; }
+				if (spiFreq < pair.Input && pair.Input < bandInput)
+					{ result = pair.Output; bandInput = pair.Input; }
 				}
 
 			// uint.MaxValue stays only when no row had a higher Input, so 0 means the frequency is

@@ -310,10 +310,11 @@ namespace AsicSimSuite.TraceLogic {
 									stopCodeReceived = true;
 							}
 
-							// Writes the final run. If the only bit was the sync bit, this line
-							// has code 0 and count 0.
-							sw.WriteLine(new TraceRawElement(lastCode, numberOfCodes));
-							length += numberOfCodes;
+							// Writes the final run. If the only bit was the sync bit, there is none.
+							if(numberOfCodes != 0) {
+								sw.WriteLine(new TraceRawElement(lastCode, numberOfCodes));
+								length += numberOfCodes;
+							}
 							break;
 
 							case 3:
